@@ -1,0 +1,222 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public interface IMouseAttaching
+{
+	void AttachToCursor();
+	void AttachToCursor(Vector2 v2_offset);
+	void DetachFromCursor(bool b_full_detach);
+	bool IsAttachedToCursor();
+	void ComeBackToInitPosition();
+	void ChangeLayerBeforeAttaching(string layerName);
+}
+
+public interface IItemParameters
+{
+	int GetItemPrice();
+	void ShowBoughtView();
+	int getHashCodeOfName();
+	string getTitleItem();
+	bool IsBought();
+	void SetMouseOverIt(bool b_m_over);
+	bool IsMouseOverIt();
+
+	Vector3 GetItemPosition();
+	En_type_garden_item GetItemType();
+	
+	void StartBuyEffect();
+	void ShowBoughtAtStart();
+	GameObject getGO();
+}
+
+public interface ILanguageChange
+{
+	void OnLanguageChanged(string newLang);
+}
+
+public interface ISaveScenes
+{
+	string GetStructSceneName();
+}
+
+public interface IMsgCallBack
+{
+	void OnUserPressedBtnMsgBox(string title_btn,int parameter_cb);
+}
+
+
+public interface IScaleFieldValue
+{
+	void SetScaleParameters(float speed,float amplitude);
+	void SetInitScale(Vector3 init_sc_v3); 
+	void StartScale(bool b_from_init_scale);
+	void StopScale(bool b_immediatly,bool b_jump_to_init_scale);
+	
+}
+
+public interface IPlayerProfileMove
+{
+	bool GetSelectedPlayerState();
+	void SetSelectedPlayerState(bool state);
+	string GetPlayerName();	
+}
+
+
+public enum LensFlareTypes
+{
+	BloomAndFlare = 0,
+	Flare = 2,
+	Bloom = 1
+};
+
+public enum IngredientUnit 
+{
+	Spoon,      // Ложка
+	Cup,        // Стакан
+	Bowl,       // Чашка
+	Piece       // Штука
+}
+
+public delegate void _TDialogPhrazeChanged(string old_phraze);
+
+public delegate string _TGetSceneAfterDouble();
+
+public delegate int _TGetNextSpecialBgMusic(En_type_ending_bg type_end);
+
+public delegate bool _TTakenInvObjectDelegate(string param);
+
+public delegate void _TOnArriveToInventory(string name_inv);
+
+public delegate void _TOnTutorialClosed(string btn_name);
+
+public delegate void _TOnDiaryClosed();
+
+public delegate void _TOnHelpMinigameClosed();
+
+public delegate void _TOnEndShowTitleEndMinigame(string param);
+
+public delegate void _TOnPressingBtnSkipHog();
+
+public delegate void _TOnEndShowEndOfMg(string param);
+
+public delegate void _TOnEndAskDoubleOrDoubleGame();
+
+public delegate void _TOnEndOpeningAndFadeOutScene();
+
+public delegate void _TIntefaceEndSwimming(En_typeInterface typeInterf);
+
+public delegate En_mg_skip_fill _TOnPressSkipMinigame(bool atStart);
+
+public delegate bool _THelpPressingDelegate();
+
+public delegate void _TOnOpenMenuOptionsOnScene();
+
+public delegate void _TOnClosedMenuOptionsOnScene();
+
+public delegate bool _TOnMouseClickHogItem(GameObject hogObj);
+
+public delegate void _TOnSaveGame();
+
+public delegate void _TOnStartOpenHogGate(int num);
+
+public enum RandomMoveCoordinates
+{
+	None = 0,
+	XY = 1,
+	XZ = 2,
+	YZ = 3,
+	XYZ = 4
+}
+
+public enum RandomMoveCoordinates_v1
+{
+	None = 0,
+	XY = 1,
+	XZ = 2,
+	YZ = 3,
+	XYZ = 4
+}
+
+public enum MyTextures
+{
+	play,
+	t_share,
+	f_share,
+	b_share
+}
+
+public enum RFX1_TextureShaderProperties
+{
+	_MainTex = 0,
+	_DistortTex = 1,
+	_Mask = 2,
+	_Cutout = 3,
+	_CutoutTex = 4,
+	_Bump = 5,
+	_BumpTex = 6,
+	_EmissionTex = 7,
+}
+
+public enum RFX4_TextureShaderProperties
+{
+	_MainTex = 0,
+	_DistortTex = 1,
+	_Mask = 2,
+	_Cutout = 3,
+	_CutoutTex = 4,
+	_Bump = 5,
+	_BumpTex = 6,
+	_EmissionTex = 7,
+}
+
+public enum SpPadStyle
+{
+	Transparent = 0,
+	Clamp = 1,
+	Repeat = 2,
+}
+
+public enum SpFlag
+{
+	None,
+	JustCreated,
+	MarkedForDestruction,
+}
+
+public enum eWaterShaderType
+{
+	None = 0,
+	WaterDiffuse = 1,
+	WaterHeightmap = 2,
+	WaterSimple = 3,
+}
+
+namespace DigitalRuby.ThunderAndLightning
+{
+	public interface ICollisionHandler
+	{
+		void HandleCollision(GameObject obj, List<ParticleCollisionEvent> collision, int collisionCount);
+	}
+
+	public enum LightningBoltQualitySetting
+	{
+	    UseScript,
+	    LimitToQualitySetting
+	}
+
+	public enum CameraMode
+	{
+	    Auto,
+	    Perspective,
+	    OrthographicXY,
+	    OrthographicXZ,
+	    Unknown
+	}
+
+	public enum LightningCustomTransformState
+	{
+		Started,
+		Executing,
+		Ended
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class texture_camera : MonoBehaviour
+{
+    void Awake()
+    {
+        DontDestroyOnLoad(gameObject);
+        ManagerRenderMenuClass.SetReferenceTextureCamera(gameObject.GetComponent<Camera>());
+        gameObject.SetActive(false);
+    }
+}

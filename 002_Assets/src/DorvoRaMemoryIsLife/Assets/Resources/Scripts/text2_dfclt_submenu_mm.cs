@@ -1,0 +1,27 @@
+using UnityEngine;
+
+// NOTE: menu
+
+public class text2_dfclt_submenu_mm : MonoBehaviour, I3dScaleInitParam {
+	private Vector3 initial_position;
+	
+	// Use this for initialization
+	void Awake () {
+		MainMenuGlobClass.SetReferenceText2DfcltSubmenuMmObj(this.gameObject);
+	}
+	
+	void Start () {
+		MainMenuGlobClass.ListDifficult.Add(this.gameObject);
+		this.initial_position = this.transform.position;
+		
+		this.gameObject.GetComponent<TextMesh>().text = string.Empty;
+
+		MainMenuGlobClass.SetReferenceText2DfcltSubmenuMmObj(this.gameObject);
+		this.gameObject.SetActive(false);
+	}
+	
+	public void SetInitialParameters(Vector3 CorrectV3) {
+		this.transform.position = CorrectV3 + this.initial_position;
+		this.transform.localScale = Vector3.one;
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class default_interface : MonoBehaviour {
+
+	void Start () {
+
+		DontDestroyOnLoad (gameObject);
+
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+namespace Assets._GAME.Scripts.MainMenu.MainScreenBtn
+{
+	public class text_game_type_dg_class : MonoBehaviour
+	{
+		void Start()
+		{
+			TextMesh PTxtMesh = GetComponent<TextMesh>();
+
+			if (gameObject.name.Contains("match3"))
+			{
+				xml_processing.ReadTagFromXmlFile(En_typeXml.interfaces, "text_type_game_dg_match3");
+				if (xml_processing.GetLastXmlOperState())
+				{
+					PTxtMesh.text = xml_processing.GetXmlAttrValue("name");
+				}
+			}
+			else
+			{
+				xml_processing.ReadTagFromXmlFile(En_typeXml.interfaces, "text_type_game_dg_chains");
+				if (xml_processing.GetLastXmlOperState())
+				{
+					PTxtMesh.text = xml_processing.GetXmlAttrValue("name");
+				}
+			}
+		}
+	}
+}

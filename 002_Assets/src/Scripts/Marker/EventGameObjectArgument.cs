@@ -1,0 +1,5 @@
+using UnityEngine.Events;
+
+public class EventIntArgument : UnityEvent<int> { }
+
+public class EventTransformArgument : UnityEvent<UnityEngine.GameObject> { }

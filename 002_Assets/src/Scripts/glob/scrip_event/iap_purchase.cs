@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class iap_purchase : MonoBehaviour
+{
+}

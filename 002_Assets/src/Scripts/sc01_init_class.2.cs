@@ -1,0 +1,139 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class sc01_init_class : MonoBehaviour
+{
+    sc01_control_class Pcntr;//доступ к скрипту - функции-переключателю
+    int pos,pos1,pos2,pos3,pos4,pos5,pos6,pos7,pos8,pos9,pos10,delta;//позиция кэгла в массиве
+
+    public void sc01_init_cvetok_23()
+    {//позиция цветка,где первый индекс массива = 0
+        pos1 = 473;      pos2 = 1085;      pos3 = 2143;      pos4 = 2966;      pos5 = 2943;
+        pos6 = 2439;      pos7 =1401;        pos8 = 390;       pos9 = 1210;      pos10 = 1526;
+        delta = 51;
+        //расположение цветка
+        for (int i = 1; i <= 10; i++)
+        {
+            
+            switch (i)
+            {
+                case 1:
+                    pos = pos1;
+                    break;
+                case 2:
+                    pos = pos2;
+                    break;
+                case 3:
+                    pos = pos3;
+                    break;
+                case 4:
+                    pos = pos4;
+                    break;
+                case 5:
+                    pos = pos5;
+                    break;
+                case 6:
+                    pos = pos6;
+                    break;
+                case 7:
+                    pos = pos7;
+                    break;
+                case 8:
+                    pos = pos8;
+                    break;
+                case 9:
+                    pos = pos9;
+                    break;
+                case 10:
+                    pos = pos10;
+                    break;
+            }
+
+            Pcntr.Buf_Index[pos] = 93;
+            Pcntr.Buf_Index[pos + 1] = 93;
+            Pcntr.Buf_Index[pos+delta] = 93;
+            Pcntr.Buf_Index[pos + delta+1] = 93;
+
+            Pcntr.mas_cvetok_pole[i-1].transform.position = new Vector3(Pcntr.Xpos_kletka[pos]+Pcntr.Sdvig/2, Pcntr.Ypos_kletka[pos] - Pcntr.Sdvig/2, 184);
+            Pcntr.buf_cvetok_board[i - 1,0] = pos-1; //штрихи влево
+            Pcntr.buf_cvetok_board[i - 1,1] = pos - 1-delta;
+            Pcntr.buf_cvetok_board[i - 1,2] = pos - delta;
+            Pcntr.buf_cvetok_board[i - 1,3] = pos - delta + 1;
+            Pcntr.buf_cvetok_board[i - 1,4] = pos - delta + 2;
+            Pcntr.buf_cvetok_board[i - 1,5] = pos + 2;  //штрих вправо
+            Pcntr.buf_cvetok_board[i - 1,6] = pos + 2+delta;
+            Pcntr.buf_cvetok_board[i - 1,7] = pos + 2+2*delta;
+            Pcntr.buf_cvetok_board[i - 1,8] = pos + 1+2*delta;
+            Pcntr.buf_cvetok_board[i - 1,9] = pos - 1+2*delta;
+            Pcntr.buf_cvetok_board[i - 1,10] = pos + 2 * delta;
+            Pcntr.buf_cvetok_board[i - 1,11] = pos - 1 + delta;
+        }
+
+        Pcntr.buf_cvetok_place[0] = pos1;
+        Pcntr.buf_cvetok_place[1] = pos2;
+        Pcntr.buf_cvetok_place[2] = pos3;
+        Pcntr.buf_cvetok_place[3] = pos4;
+        Pcntr.buf_cvetok_place[4] = pos5;
+        Pcntr.buf_cvetok_place[5] = pos6;
+        Pcntr.buf_cvetok_place[6] = pos7;
+        Pcntr.buf_cvetok_place[7] = pos8;
+        Pcntr.buf_cvetok_place[8] = pos9;
+        Pcntr.buf_cvetok_place[9] = pos10;
+        //время цветов
+        if(ManagerGlobaLFunc.PStrCurThrowScenes.game_mode ==0) 
+        {
+            for (int i = 0; i <= 9; i++)
+            {
+                Pcntr.buf_cvetok_time[i] = 0;
+            }
+        }else
+            if(Pcntr.f_match3 == 0)
+            {
+                    Pcntr.buf_cvetok_time[0] = 30;
+                    Pcntr.buf_cvetok_time[1] = 30;
+                    Pcntr.buf_cvetok_time[2] = 30;
+                    Pcntr.buf_cvetok_time[3] = 50;
+                    Pcntr.buf_cvetok_time[4] = 50;
+                    Pcntr.buf_cvetok_time[5] = 40;
+                    Pcntr.buf_cvetok_time[6] = 30;
+                    Pcntr.buf_cvetok_time[7] = 30;
+                    Pcntr.buf_cvetok_time[8] = 30;
+                    Pcntr.buf_cvetok_time[9] = 30;
+            }
+            else{
+                    Pcntr.buf_cvetok_time[0] = 50;
+                    Pcntr.buf_cvetok_time[1] = 50;
+                    Pcntr.buf_cvetok_time[2] = 50;
+                    Pcntr.buf_cvetok_time[3] = 95;
+                    Pcntr.buf_cvetok_time[4] = 95;
+                    Pcntr.buf_cvetok_time[5] = 80;
+                    Pcntr.buf_cvetok_time[6] = 60;
+                    Pcntr.buf_cvetok_time[7] = 50;
+                    Pcntr.buf_cvetok_time[8] = 60;
+                    Pcntr.buf_cvetok_time[9] = 50;
+            }
+
+
+
+        //позиция ящика
+        pos = 2086;
+        Pcntr.Buf_Index[pos] = 93;
+        Pcntr.Buf_Index[pos + 1] = 93;
+        Pcntr.Buf_Index[pos + 2] = 93;
+        Pcntr.Buf_Index[pos + 3] = 93;
+        Pcntr.Buf_Index[pos + delta] = 93;
+        Pcntr.Buf_Index[pos + delta + 1] = 93;
+        Pcntr.Buf_Index[pos + delta + 2] = 93;
+        Pcntr.Buf_Index[pos + delta + 3] = 93;
+        Pcntr.Buf_Index[pos + 2*delta] = 93;
+        Pcntr.Buf_Index[pos + 2*delta + 1] = 93;
+        Pcntr.Buf_Index[pos + 2*delta + 2] = 93;
+        Pcntr.Buf_Index[pos + 2*delta + 3] = 93;
+        //смещение ящика вниз
+        pos = pos + delta;
+        Pcntr.sunduk.transform.position = new Vector3(Pcntr.Xpos_kletka[pos+1] + Pcntr.Sdvig/2, Pcntr.Ypos_kletka[pos], 184);
+
+    }
+
+
+}

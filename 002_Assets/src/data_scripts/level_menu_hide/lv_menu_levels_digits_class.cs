@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class lv_menu_levels_digits_class : MonoBehaviour  {
+
+    public Sprite SpFullDigits;
+    void Start()
+    {
+        GameObject obj = new GameObject();
+        obj.transform.position = this.transform.position;
+        SpriteRenderer sp=obj.AddComponent<SpriteRenderer>();
+        sp.sprite = SpFullDigits;
+    }
+}
