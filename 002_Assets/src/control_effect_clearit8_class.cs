@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Spine.Unity;//https://docs.unity3d.com/ScriptReference/MonoBehaviour.html
 using UnityEngine;
 using DigitalRuby.ThunderAndLightning;
 

@@ -2,12 +2,10 @@ using UnityEngine;
 
 public partial class sc01_init_class : MonoBehaviour {
 	
-	private  sc01_control_class Pcntr;
 	public GameObject ObjCtrlMinigame;
-	int i, index_temp;
-	public  int[] camera_direction;
-	int rand, pos, pos1, pos2, pos3, pos4, pos5, pos6, pos7, pos8, pos9, pos10;
-	int delta, x, y, st1, st2, st3, val1, val2, val3, min1, min2, min3;
+	int index_temp;
+	int rand;
+	int st1, st2, st3, val1, val2, val3, min1, min2, min3;
 	void Start () {
 		Pcntr = ObjCtrlMinigame.GetComponent<sc01_control_class>();
 		

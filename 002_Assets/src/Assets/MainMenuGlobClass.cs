@@ -16,7 +16,7 @@ public static class MainMenuGlobClass {
 
     public static int counterFrames_3d_scale = 0;
     
-   	public const int timeInFrames_3d_scale = 36;
+   	public const int count_frames_in_3d_scale = 36;
 
     public static List<GameObject> ListCredits; 
     public static List<GameObject> ListOptions;

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 using Random = UnityEngine.Random;
-using Assets._Scripts;
 
 
 public partial class sc01_init_class : MonoBehaviour

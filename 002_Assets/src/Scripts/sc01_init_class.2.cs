@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class sc01_init_class : MonoBehaviour
+public partial class sc01_init_class : MonoBehaviour
 {
-    sc01_control_class Pcntr;//доступ к скрипту - функции-переключателю
-    int pos,pos1,pos2,pos3,pos4,pos5,pos6,pos7,pos8,pos9,pos10,delta;//позиция кэгла в массиве
 
     public void sc01_init_cvetok_23()
     {//позиция цветка,где первый индекс массива = 0

@@ -441,7 +441,7 @@ public partial class sc01_control_class : sceneTemplateClass {
 						if ((index == buf_cvetok_place[k1]) && (buf_cvetok_complete[k1] == 0) && (buf_cvetok_poyavilsya[k1] == 0))
 						{
 							buf_cvetok_poyavilsya[k1] = 1;
-							mas_cvetok_pole[k1].GetComponent<sc01_cvetok_anim_class>().timer = (float)buf_cvetok_time[k1];
+							mas_cvetok_pole[k1].GetComponent<sc01_cvetok_anim_class>().timer = buf_cvetok_time[k1];
 
 							mas_cvetok_pole[k1].transform.GetChild(1).gameObject.SetActive(true);
 							mas_cvetok_pole[k1].transform.GetChild(1).gameObject.GetComponent<TextMesh>().text = buf_cvetok_time[k1].ToString();

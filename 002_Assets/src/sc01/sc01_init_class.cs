@@ -2,16 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Xml.Serialization;
 
-public class sc01_init_class : MonoBehaviour {
+public partial class sc01_init_class : MonoBehaviour {
 
-	sc01_control_class Pcntr;
-
-	int i;
-
-	public int[] camera_direction;
-
-	int pos, pos1, pos2, pos3, pos4, pos5, pos6, pos7, pos8, pos9, pos10;
-	int delta, x, y;
 
 	public void sc01_init_cvetok_34 () {
 	delta = 68;

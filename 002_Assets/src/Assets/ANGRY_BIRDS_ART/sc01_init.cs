@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class sc01_init_class : MonoBehaviour {
+public partial class sc01_init_class : MonoBehaviour {
 private sc01_control_class Pcntr;
 private int i;
 public int[] camera_direction;

@@ -220,3 +220,145 @@ namespace DigitalRuby.ThunderAndLightning
 		Ended
 	}
 }
+
+public interface I3dScaleInitParam
+{
+	void SetInitialParameters(Vector3 CorrectV3);
+}
+
+public interface IHogClickReaction
+{
+	bool HogClickObjReactionOnMouse(GameObject hogObj);
+}
+
+public interface IHogClickGateReaction
+{
+	bool HogClickGateReactionOnMouse(GameObject ObjGate, GameObject AttachedObj);
+}
+
+// Order of the XML files that xml_processing loads.
+public enum En_typeXml
+{
+	dialog,
+	diary,
+	messages,
+	intro_video,
+	inventory,
+	map,
+	hogs,
+	minigame,
+	minigame_help,
+	rejection,
+	scene_name,
+	interfaces,
+	shop,
+	notes,
+	tutorial
+}
+
+public enum En_SourceMoneyFlow
+{
+	null_source,
+	ask_double,
+	in_double,
+	level_win,
+	gaming_win,
+	total
+}
+
+// Column by column, top to bottom: the order in which hog tables fill their places.
+public enum EnHogTextPos
+{
+	left_top,
+	left_middle_up,
+	left_middle_down,
+	left_bottom,
+	middle_top,
+	middle_middle_up,
+	middle_middle_down,
+	middle_bottom,
+	right_top,
+	right_middle_up,
+	right_middle_down,
+	right_bottom
+}
+
+public enum En_typeFontTemplate
+{
+	arial_font,
+	georgia_font,
+	cust_font1
+}
+
+public enum En_maskInterface
+{
+	optmenu,
+	map,
+	diary,
+	dialog,
+	miniplan,
+	plusplan,
+	mghelp
+}
+
+public enum EnHogType
+{
+	any,
+	classic,
+	long_classic,
+	shadow
+}
+
+public enum En_type_ending_bg
+{
+	end,
+	stop,
+	soft_stop
+}
+
+public enum EnHogTypeModify
+{
+	simple,
+	complex,
+	cross_out,
+	normal
+}
+
+public enum En_ImportanceLog
+{
+	info,
+	ack,
+	warning,
+	error
+}
+
+public enum En_type_garden_item
+{
+	type0_usd,
+	type_garden_item_usd
+}
+
+public enum En_typeInterface
+{
+	inventory,
+	hog,
+	minigame
+}
+
+// The channel type of ManagerSound.PlaySound: 2 = effect.
+public enum En_soundIndexWhatPlay
+{
+	click_button = 2
+}
+
+// The atlas number of LoadResTexGuiClass.getAtlasHandle: 22 = main screen buttons.
+public enum En_atlasMetaIndex
+{
+	my_buttons3 = 22
+}
+
+// A track number of Sound/bg (main menu plays 1 and 2).
+public enum En_musicSettingsMainmenu
+{
+	menuSettings = 2
+}

@@ -1,24 +1,7 @@
 using UnityEngine;
 
-public class sc01_init_class : MonoBehaviour
+public partial class sc01_init_class : MonoBehaviour
 {
-    private sc01_control_class Pcntr;
-    private int i;
-    public int[] camera_direction;
-    private int pos;
-    private int pos1;
-    private int pos2;
-    private int pos3;
-    private int pos4;
-    private int pos5;
-    private int pos6;
-    private int pos7;
-    private int pos8;
-    private int pos9;
-    private int pos10;
-    private int delta;
-    private int x;
-    private int y;
 
 
     public void sc01_init_level_15()

@@ -5,7 +5,6 @@ using UnityEngine;
 public partial class sc01_control_class:sceneTemplateClass {
 
 	//-----------------------------------------------------
-	int time_strelka;
 
 	//--------------------------------------------------
 	void sc01_generate_strelka(){

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml;
 using UnityEngine;
 using System;
-using TexturePacker_Loader;
 
 // класс виртуального предмета - визуализация для таблички списка предметов
 public class hog_long_classic : hog_classic

@@ -1,5 +1,4 @@
 using UnityEngine.Events;
 
-public class EventIntArgument : UnityEvent<int> { }
 
 public class EventTransformArgument : UnityEvent<UnityEngine.GameObject> { }

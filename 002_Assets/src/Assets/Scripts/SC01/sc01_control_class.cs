@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class sc01_control_class : sceneTemplateClass
+public partial class sc01_control_class : sceneTemplateClass
 {
 	//<summary>
 	// Поиск всех возможных собранных комбинаций после последнего передвижения

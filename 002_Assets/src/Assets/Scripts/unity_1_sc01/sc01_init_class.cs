@@ -1,12 +1,7 @@
 using UnityEngine;
 
-public class sc01_init_class : MonoBehaviour
+public partial class sc01_init_class : MonoBehaviour
 {
-    sc01_control_class Pcntr;
-
-    int i;
-    public int[] camera_direction;
-    int delta, x, y;
 
     public void sc01_init_level_34()
     {

@@ -112,7 +112,7 @@ public static class ManagerPackOperation
 	
 	}
 
-	public static bool RemoveFromQueueScalingPack(GameObject remObj, bool full_remove)
+	public static bool RemoveFromQueueScalingPack(GameObject remObj, bool full_remove = false)
 	{
 		bool res = false;
 		if(DictScaleObj != null){
@@ -148,7 +148,7 @@ public static class ManagerPackOperation
 		QueueAppearDisappearSprite (gObjToAlpha, time_dis_app, 0f, false, false, false, false);
 	}
 
-	public static void QueueAppearDisappearSprite (GameObject gObjToAlpha, float time_dis_app, float end_alpha, bool appearORdisappear, bool take_cur_alpha, bool will_disable, bool will_unvisible)
+	public static void QueueAppearDisappearSprite (GameObject gObjToAlpha, float time_dis_app, float end_alpha, bool appearORdisappear, bool take_cur_alpha = false, bool will_disable = false, bool will_unvisible = false)
 	{ // false -> disappear  true-> appear
 		if(gObjToAlpha != null)
 		{

@@ -62,7 +62,7 @@ public static class ManagerMoneyControl
 	{PGamingFieldWinObj = gObj;}
 	
 	
-	public static void FlowMoney(En_SourceMoneyFlow fromType, En_SourceMoneyFlow toType, GameObject FromObj, GameObject ToObj)
+	public static void FlowMoney(En_SourceMoneyFlow fromType, En_SourceMoneyFlow toType, GameObject FromObj = null, GameObject ToObj = null)
 	{FlowMoney(fromType, toType, FromObj, ToObj, Def_TimeOneTickFlowMoney, Def_CountTickFlowMoney);}
 
     public static bool IsFlowMoneyInProgress(out bool b_ending_state)

@@ -27,6 +27,14 @@ public static class UserDefinedClass
     public static readonly int def_level_menu_count=40;		//количество кнопок на битбоксах режимов
     public static readonly int def_level_demo_scenes_count = 40;   //количество кнопок в битбоксах демо режима статичных сцен
 
+    // A level button's state in the AchievStates arrays (0 locked, 3 finished with a star).
+    // Assigned straight into int arrays, hence constants.
+    public static class En_AchievState
+    {
+        public const int open = 1;
+        public const int finished = 2;
+    }
+
 
     public static StructSave_main_menu PStrSave_scene_main_menu=null;	    //глобальная структура для всей игры для сцениы главного меню
 

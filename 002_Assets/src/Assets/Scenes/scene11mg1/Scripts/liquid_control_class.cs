@@ -254,7 +254,7 @@ public class liquid_control_class: MonoBehaviour
         b_ordered_active = true;
     }
 
-    public void ResetLiquidSystem(bool bRemoveEvListeners)
+    public void ResetLiquidSystem(bool bRemoveEvListeners = false)
     {
         for (int r = 0; r < maxNumVert; r++)
         {

@@ -14,6 +14,7 @@ public static class ManagerRenderMenuClass
  {
 	vert_bands=0,//полоски вертикальные
 	horiz_bands=1, 
+	single_circle_from_center=2,
  }
 
 
@@ -67,7 +68,7 @@ public  static void SetReferenceTextureCamera(Camera PCamera)
 /// <param name="keyName">Имя ключа словаря. Менять его можно только в тех местах где указан этот ключ (в момент выбора холста).</param>
 /// <param name="gObjAdd">Объект для добавления. Это может быть DContainerCanvas или объект к которому прикреплён скрипт наследованный от I_resize_canvas.</param>
 /// <param name="ListgObjAdd">Список объектов для добавления.</param>
-public static void AddObjToDictionaryRendMenu(string  keyName, GameObject  gObjAdd, List<GameObject>  ListgObjAdd)
+public static void AddObjToDictionaryRendMenu(string  keyName, GameObject  gObjAdd, List<GameObject>  ListgObjAdd = null)
 {
   if (!string.IsNullOrEmpty(keyName))
 	{

@@ -124,7 +124,7 @@ public class line_of_shot_control_class : MonoBehaviour
 					b_kill_me = true;
 
 					pos_world_ortho_hit_v3 = control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(pos_world_ortho_hit_v3, ObjHitLineOfShotTemplate.transform.position.z);
-					control_effect_clearit8_class.EventLastShotFly( index_lineshot );
+					control_effect_clearit8_class.EventLastShotFly.Invoke( index_lineshot );
 
 					Pline_control_of_shot_control_class.OnLastLineShotArrived();
 				}else
@@ -136,7 +136,7 @@ public class line_of_shot_control_class : MonoBehaviour
 
 					if (b_i_am_last == true) //Если последняя, последний раз повлиял и уперся в стену или в объект. Сработало завершение
 					{
-						control_effect_clearit8_class.EventLastShotFly( index_lineshot );
+						control_effect_clearit8_class.EventLastShotFly.Invoke( index_lineshot );
 
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 					}
@@ -179,7 +179,7 @@ public class line_of_shot_control_class : MonoBehaviour
 				b_activate_hit = true;
 
 				pos_world_ortho_hit_v3 = control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position, ObjHitLineOfShotTemplate.transform.position.z);
-				control_effect_clearit8_class.EventItemDestroyedByShot( obj_collis_other );
+				control_effect_clearit8_class.EventItemDestroyedByShot.Invoke( obj_collis_other );
 			}else //Это цель. Она может не попасть в выстрел
 			{
 				if (b_kill_target == true)
@@ -199,9 +199,9 @@ public class line_of_shot_control_class : MonoBehaviour
 						b_activate_hit = true;
 
 						pos_world_ortho_hit_v3 = control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position, ObjHitLineOfShotTemplate.transform.position.z);
-						control_effect_clearit8_class.EventItemDestroyedByShot( obj_collis_other );
+						control_effect_clearit8_class.EventItemDestroyedByShot.Invoke( obj_collis_other );
 
-						control_effect_clearit8_class.EventLastShotFly( index_lineshot );
+						control_effect_clearit8_class.EventLastShotFly.Invoke( index_lineshot );
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 					}else
 					{
@@ -218,8 +218,8 @@ public class line_of_shot_control_class : MonoBehaviour
 							b_activate_hit = true;
 
 							pos_world_ortho_hit_v3 = control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position, ObjHitLineOfShotTemplate.transform.position.z);
-							control_effect_clearit8_class.EventItemDestroyedByShot( obj_collis_other );
-							control_effect_clearit8_class.EventLastShotFly( index_lineshot );
+							control_effect_clearit8_class.EventItemDestroyedByShot.Invoke( obj_collis_other );
+							control_effect_clearit8_class.EventLastShotFly.Invoke( index_lineshot );
 
 							Pline_control_of_shot_control_class.OnLastLineShotArrived();
 						}else
@@ -239,7 +239,7 @@ public class line_of_shot_control_class : MonoBehaviour
 
 						b_activate_hit = true;
 						pos_world_ortho_hit_v3 = control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position, ObjHitLineOfShotTemplate.transform.position.z);
-						control_effect_clearit8_class.EventLastShotFly( index_lineshot );
+						control_effect_clearit8_class.EventLastShotFly.Invoke( index_lineshot );
 
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 					}else if (b_i_am_last == true)	//Если последняя часть, которая смогла задеть
@@ -247,7 +247,7 @@ public class line_of_shot_control_class : MonoBehaviour
 						//Значить сработало завершение, на последней силе попали в цель, как и хотели
 						b_activate_hit = true;
 						pos_world_ortho_hit_v3 = control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position, ObjHitLineOfShotTemplate.transform.position.z);
-						control_effect_clearit8_class.EventLastShotFly( index_lineshot );
+						control_effect_clearit8_class.EventLastShotFly.Invoke( index_lineshot );
 
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 
@@ -272,7 +272,7 @@ public class line_of_shot_control_class : MonoBehaviour
 			b_activate_hit = true;
 
 			pos_world_ortho_hit_v3 = control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position, ObjHitLineOfShotTemplate.transform.position.z);
-			control_effect_clearit8_class.EventItemDestroyedByShot( obj_collis_other );
+			control_effect_clearit8_class.EventItemDestroyedByShot.Invoke( obj_collis_other );
 		}
 
 		return pos_world_ortho_hit_v3;
@@ -282,7 +282,7 @@ public class line_of_shot_control_class : MonoBehaviour
 	{
 		if(b_delete_all_paricles == true)
 		{
-			control_effect_clearit8_class.EventLastShotFly( index_lineshot );
+			control_effect_clearit8_class.EventLastShotFly.Invoke( index_lineshot );
 
 
 			while( ListOfAllParts.Count != 0 )

@@ -185,7 +185,7 @@ public static class ControlMouseEvents {
         }
     }
 
-    public static int LockMouseEvent(En_typeLockMouse typeLock, GameObject gObj)
+    public static int LockMouseEvent(En_typeLockMouse typeLock = En_typeLockMouse.full, GameObject gObj = null)
     {
         int res = 1;
         Vector3 lockTriggerPos = FullLockTrigger.transform.position;
@@ -331,7 +331,7 @@ public static class ControlMouseEvents {
         return res;
     }
 
-    public static int UnLockMouseEvent(En_typeLockMouse typeLock, GameObject gObj)
+    public static int UnLockMouseEvent(En_typeLockMouse typeLock = En_typeLockMouse.full, GameObject gObj = null)
     {
         int res = 1;
         switch (typeLock)

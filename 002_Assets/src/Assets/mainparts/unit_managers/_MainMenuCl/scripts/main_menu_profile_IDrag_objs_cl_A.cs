@@ -68,7 +68,7 @@ public class playername_mm_profileClass : MonoBehaviour, I3dScaleInitParam
 	///////////////////////////////////////////////////////////////////////////////
 	public void OnEndDisappearing()
 	{	
-		if (MainMenuGlobClass.Pgui_enter_player_name.alphaBlendingSt == En_GuiDialogAlphaAnimSt.st_end_disappearing)
+		if (MainMenuGlobClass.Pgui_enter_player_name.alphaBlendingSt == gui_enter_player_name.EnDlgState.Closed)
 		{
 			animatorComp.enabled = false;
 			gameObject.SetActive(false);

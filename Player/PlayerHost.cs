@@ -1,0 +1,200 @@
+// The Player's library side (stands in for Unity's player): starts the game at its first scene and carries out
+// the commands of shared/DESIGN.md; Program.cs reads them from standard input, the tests call Run directly.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class PlayerHost
+{
+    public const string FirstScene = "splash_screen";
+    static readonly Assembly game = typeof(ManagerGlobaLFunc).Assembly;
+    static List<string> lastScreen = new List<string>();
+
+    // A fresh start, as a new process of the game would make it: engine and game statics back to their start values.
+    public static void Start(string saveDir = null, string scene = FirstScene)
+    {
+        EngineHost.Reset();
+        ResetGameStatics();
+        if (saveDir != null) EngineHost.PersistentDataPath = saveDir;
+        SceneList.Register();
+        lastScreen = new List<string>();
+        SceneManager.LoadScene(scene);
+        EngineHost.Frame();
+    }
+
+    static void ResetGameStatics()
+    {
+        foreach (var type in game.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+        {
+            foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            type.TypeInitializer?.Invoke(null, null);
+        }
+    }
+
+    // One command; returns what it prints.
+    public static string Run(string line)
+    {
+        var words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return "";
+        string Rest(int i) => string.Join(" ", words.Skip(i));
+        string note = "";
+        switch (words[0])
+        {
+            case "wait": EngineHost.RunSeconds(Num(words[1])); break;
+            case "frames": EngineHost.RunFrames(int.Parse(words[1])); break;
+            case "mouse": EngineHost.SetMousePosition(Num(words[1]), Num(words[2])); EngineHost.Frame(); break;
+            case "down": EngineHost.SetMouseButton(0, true); EngineHost.Frame(); break;
+            case "up": EngineHost.SetMouseButton(0, false); EngineHost.Frame(); break;
+            case "rclick": EngineHost.SetMouseButton(1, true); EngineHost.Frame(); EngineHost.SetMouseButton(1, false); EngineHost.Frame(); break;
+            case "hover": note = AimAt(words[1]); EngineHost.Frame(); break;
+            case "click":
+                note = AimAt(words[1]);
+                EngineHost.Frame();
+                EngineHost.SetMouseButton(0, true); EngineHost.Frame();
+                EngineHost.SetMouseButton(0, false); EngineHost.Frame();
+                break;
+            case "drag":
+                note = AimAt(words[1]);
+                EngineHost.Frame();
+                EngineHost.SetMouseButton(0, true); EngineHost.Frame();
+                var from = Input.mousePosition;
+                note += AimAt(words[2]);
+                var to = Input.mousePosition;
+                for (int i = 1; i <= 5; i++)
+                {
+                    var p = Vector3.Lerp(from, to, i / 5f);
+                    EngineHost.SetMousePosition(p.x, p.y);
+                    EngineHost.Frame();
+                }
+                EngineHost.SetMouseButton(0, false); EngineHost.Frame();
+                break;
+            case "key": EngineHost.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), words[1], true)); EngineHost.Frame(); break;
+            case "type": EngineHost.TypeText(Rest(1)); EngineHost.Frame(); break;
+            case "send": note = Send(words[1], words[2], words.Length > 3 ? Rest(3) : null); EngineHost.Frame(); break;
+            case "call": note = Call(words[1], words.Skip(2).ToArray()); EngineHost.Frame(); break;
+            case "show": return Show(words.Length > 1 ? words[1] : null);
+            case "scene": return SceneManager.GetActiveScene().name + "\n";
+            case "quit": EngineHost.Quit(); return "";
+            default: return "unknown command: " + words[0] + "\n";
+        }
+        return note + Changes();
+    }
+
+    static float Num(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+
+    // Puts the mouse on the named object's collider (else its renderer or position), seen through the camera that shows it.
+    static string AimAt(string name)
+    {
+        var go = GameObject.Find(name);
+        if (go == null) return "no object " + name + "\n";
+        var col = go.GetComponent<Collider2D>();
+        var ren = go.GetComponent<Renderer>();
+        var point = col != null ? col.bounds.center : ren != null ? ren.bounds.center : go.transform.position;
+        var cam = Camera.allCameras.OrderByDescending(c => c.depth).FirstOrDefault(c => (c.cullingMask & (1 << go.layer)) != 0) ?? Camera.main;
+        var screen = cam.WorldToScreenPoint(point);
+        EngineHost.SetMousePosition(screen.x, screen.y);
+        var hit = EngineHost.ObjectUnderMouse();
+        return hit == go || hit == null && col == null ? "" : "(" + name + " is under " + (hit == null ? "nothing" : hit.name) + ")\n";
+    }
+
+    static string Send(string name, string method, string arg)
+    {
+        var go = GameObject.Find(name);
+        if (go == null) return "no object " + name + "\n";
+        if (arg == null) { go.SendMessage(method); return ""; }
+        var m = go.GetComponents<MonoBehaviour>().Select(b => b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            .FirstOrDefault(x => x != null && x.GetParameters().Length == 1);
+        go.SendMessage(method, m == null ? arg : Convert(arg, m.GetParameters()[0].ParameterType));
+        return "";
+    }
+
+    static string Call(string target, string[] args)
+    {
+        int dot = target.LastIndexOf('.');
+        var type = game.GetType(target.Substring(0, dot).Replace('.', '+')) ?? game.GetType(target.Substring(0, dot));
+        if (type == null) return "no type " + target.Substring(0, dot) + "\n";
+        var m = type.GetMethods(BindingFlags.Static | BindingFlags.Public).FirstOrDefault(x => x.Name == target.Substring(dot + 1)
+            && x.GetParameters().Count(p => !p.HasDefaultValue) <= args.Length && args.Length <= x.GetParameters().Length);
+        if (m == null) return "no method " + target + "\n";
+        var ps = m.GetParameters();
+        var values = ps.Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : p.DefaultValue).ToArray();
+        var result = m.Invoke(null, values);
+        return m.ReturnType == typeof(void) ? "" : "= " + result + "\n";
+    }
+
+    static object Convert(string s, Type t)
+    {
+        if (t == typeof(string) || t == typeof(object)) return s;
+        if (t == typeof(GameObject)) return GameObject.Find(s);
+        if (t.IsEnum) return Enum.Parse(t, s);
+        return System.Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+    }
+
+    // The screen as text: each active renderer that an enabled camera sees, back to front, camera by camera.
+    public static List<string> Screen()
+    {
+        var lines = new List<string>();
+        foreach (var cam in Camera.allCameras.OrderBy(c => c.depth))
+            foreach (var r in UnityEngine.Object.FindObjectsOfType(typeof(Renderer)).Cast<Renderer>()
+                         .Where(r => r.enabled && (cam.cullingMask & (1 << r.gameObject.layer)) != 0 && Seen(cam, r))
+                         .OrderByDescending(r => r.transform.position.z))
+                lines.Add(Describe(r));
+        return lines;
+    }
+
+    static bool Seen(Camera cam, Renderer r)
+    {
+        var p = cam.WorldToScreenPoint(r.bounds.center);
+        return p.z > 0 && p.x >= 0 && p.x <= cam.pixelWidth && p.y >= 0 && p.y <= cam.pixelHeight;
+    }
+
+    static string Describe(Renderer r)
+    {
+        var s = new StringBuilder(r.name);
+        var p = r.transform.position;
+        s.Append(string.Format(CultureInfo.InvariantCulture, " ({0:0.##}, {1:0.##}, {2:0.##})", p.x, p.y, p.z));
+        var color = Color.white;
+        if (r is SpriteRenderer sr)
+        {
+            if (sr.sprite != null) s.Append(" sprite=" + sr.sprite.name);
+            color = sr.color;
+        }
+        var text = r.GetComponent<TextMesh>();
+        if (text != null)
+        {
+            s.Append(" text=\"" + text.text.Replace("\n", "\\n") + "\"");
+            color = text.color;
+        }
+        if (color != Color.white) s.Append(string.Format(CultureInfo.InvariantCulture, " color=({0:0.##}, {1:0.##}, {2:0.##}, {3:0.##})", color.r, color.g, color.b, color.a));
+        return s.ToString();
+    }
+
+    public static string Show(string name)
+    {
+        var lines = Screen();
+        if (name != null)
+        {
+            var go = GameObject.Find(name);
+            if (go == null) return "no object " + name + "\n";
+            var names = go.GetComponentsInChildren<Transform>().Select(t => t.name).ToHashSet();
+            lines = lines.Where(l => names.Contains(l.Split(' ')[0])).ToList();
+        }
+        else lastScreen = lines;
+        return string.Concat(lines.Select(l => l + "\n"));
+    }
+
+    // What appeared on (+) and went off (-) the screen since the last print.
+    static string Changes()
+    {
+        var now = Screen();
+        var s = string.Concat(lastScreen.Except(now).Select(l => "- " + l + "\n")) + string.Concat(now.Except(lastScreen).Select(l => "+ " + l + "\n"));
+        lastScreen = now;
+        return s;
+    }
+}

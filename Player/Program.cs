@@ -1,0 +1,18 @@
+// The start: `dotnet run --project Player [--save DIR] [--log]` opens the first scene, then reads one command per line.
+using System;
+using UnityEngine;
+
+string saveDir = null;
+for (int i = 0; i < args.Length; i++)
+{
+    if (args[i] == "--save" && i + 1 < args.Length) saveDir = args[++i];
+    if (args[i] == "--log") EngineHost.LogSink = Console.Error.WriteLine;
+}
+PlayerHost.Start(saveDir);
+string line;
+while ((line = Console.ReadLine()) != null)
+{
+    Console.Write(PlayerHost.Run(line));
+    if (line.Trim() == "quit") return;
+}
+PlayerHost.Run("quit");
