@@ -33,8 +33,20 @@ public static class PlayerHost
         {
             foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            type.TypeInitializer?.Invoke(null, null);
+            if (type.TypeInitializer != null) Rerun(type.TypeInitializer)();
         }
+    }
+
+    // .NET runs a type initializer once per process (a reflection Invoke does nothing); called from IL it runs again.
+    static readonly Dictionary<ConstructorInfo, Action> initializers = new Dictionary<ConstructorInfo, Action>();
+    static Action Rerun(ConstructorInfo cctor)
+    {
+        if (initializers.TryGetValue(cctor, out var run)) return run;
+        var m = new System.Reflection.Emit.DynamicMethod("rerun", null, Type.EmptyTypes, cctor.Module, true);
+        var il = m.GetILGenerator();
+        il.Emit(System.Reflection.Emit.OpCodes.Call, cctor);
+        il.Emit(System.Reflection.Emit.OpCodes.Ret);
+        return initializers[cctor] = (Action)m.CreateDelegate(typeof(Action));
     }
 
     // One command; returns what it prints.
@@ -114,17 +126,34 @@ public static class PlayerHost
         return "";
     }
 
+    // TYPE.METHOD, or TYPE.MEMBER...METHOD through a static then instance fields and properties
+    // (ManagerGlobaLFunc.Instance.saveGame); a field or property at the end is printed, a field given one argument is set first.
     static string Call(string target, string[] args)
     {
-        int dot = target.LastIndexOf('.');
-        var type = game.GetType(target.Substring(0, dot).Replace('.', '+')) ?? game.GetType(target.Substring(0, dot));
-        if (type == null) return "no type " + target.Substring(0, dot) + "\n";
-        var m = type.GetMethods(BindingFlags.Static | BindingFlags.Public).FirstOrDefault(x => x.Name == target.Substring(dot + 1)
+        var parts = target.Split('.');
+        int k = parts.Length - 1;
+        Type type = null;
+        while (k > 0 && (type = game.GetType(string.Join("+", parts.Take(k))) ?? game.GetType(string.Join(".", parts.Take(k)))) == null) k--;
+        if (type == null) return "no type " + string.Join(".", parts.SkipLast(1)) + "\n";
+        object obj = null;
+        var flags = BindingFlags.Static | BindingFlags.Public;
+        for (; k < parts.Length; k++, flags = BindingFlags.Instance | BindingFlags.Public)
+        {
+            var f = type.GetField(parts[k], flags);
+            var prop = type.GetProperty(parts[k], flags);
+            if (f == null && prop == null) break;
+            if (k == parts.Length - 1 && f != null && args.Length == 1) f.SetValue(obj, Convert(args[0], f.FieldType));
+            obj = f != null ? f.GetValue(obj) : prop.GetValue(obj);
+            if (k == parts.Length - 1) return "= " + obj + "\n";
+            if (obj == null) return string.Join(".", parts.Take(k + 1)) + " is null\n";
+            type = obj.GetType();
+        }
+        var m = k != parts.Length - 1 ? null : type.GetMethods(flags).FirstOrDefault(x => x.Name == parts[k]
             && x.GetParameters().Count(p => !p.HasDefaultValue) <= args.Length && args.Length <= x.GetParameters().Length);
         if (m == null) return "no method " + target + "\n";
         var ps = m.GetParameters();
         var values = ps.Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : p.DefaultValue).ToArray();
-        var result = m.Invoke(null, values);
+        var result = m.Invoke(obj, values);
         return m.ReturnType == typeof(void) ? "" : "= " + result + "\n";
     }
 

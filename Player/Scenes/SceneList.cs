@@ -6,5 +6,11 @@ public static class SceneList
     public static void Register()
     {
         EngineHost.SceneSetups.Clear();
+        EngineHost.SceneSetups["splash_screen"] = splash_screen.Build;
+        EngineHost.SceneSetups["persist"] = persist.Build;
+        EngineHost.SceneSetups["main_menu"] = main_menu.Build;
+        EngineHost.SceneSetups["scene01"] = scene01.Build;
+        EngineHost.SceneSetups["shop_bandit"] = shop_bandit.Build;
+        EngineHost.SceneSetups["shop"] = shop.Build;
     }
 }

@@ -201,10 +201,12 @@ public class confirm_buy_dialog_shop_class : MonoBehaviour {
 		int hash_save = 0;
 		
 		shop_dog_control_class Pshop_dog_control_class = PI_ItParameters.getGO().transform.root.GetComponent<shop_dog_control_class>();
+		System.Collections.Generic.List<int> ListBoughtItemsInInt = (Pshop_dog_control_class != null) ? Pshop_dog_control_class.ListBoughtItemsInInt
+			: PI_ItParameters.getGO().transform.root.GetComponent<garden_shop_control_class>().ListBoughtItemsInInt;
 		int hashItem = PI_ItParameters.getHashCodeOfName();
-		for(int i = 0; i < Pshop_dog_control_class.ListBoughtItemsInInt.Count; i++)
+		for(int i = 0; i < ListBoughtItemsInInt.Count; i++)
 		{
-			if(Pshop_dog_control_class.ListBoughtItemsInInt[i] == hashItem)
+			if(ListBoughtItemsInInt[i] == hashItem)
 			{
 				b_exist = true;
 				hash_save = i;
@@ -232,7 +234,7 @@ public class confirm_buy_dialog_shop_class : MonoBehaviour {
 			else
 			{
 				UserDefinedClass.PStructSave_shop.ListBoughtItems.Add(BufStrSave);
-				Pshop_dog_control_class.ListBoughtItemsInInt.Add(hashItem);
+				ListBoughtItemsInInt.Add(hashItem);
 			}
 		}
 	}

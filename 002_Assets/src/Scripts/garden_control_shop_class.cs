@@ -8,6 +8,8 @@ public class garden_shop_control_class : MonoBehaviour {
 	public GameObject ObjBuyEffectTemplate;
 	public Camera CamParticle;
 	
+	[HideInInspector] public List<int> ListBoughtItemsInInt;
+	
 	private int layer_mask;
 	private item_garden_shop_class PPrev_item_garden_shop_class = null;
 	private ManagerGlobaLFunc PMClobalFunc;
@@ -19,8 +21,20 @@ public class garden_shop_control_class : MonoBehaviour {
 		PMClobalFunc = ManagerGlobaLFunc.Instance;
 		UserDefinedClass.PStructSave_shop = (StructSave_shop)PMClobalFunc.GetSaveSceneStruct("shop");
 		PPlaneEff = new Plane(Vector3.forward, new Vector3(0f, 0f, 0f));
+		ListBoughtItemsInInt = new List<int>();
 
 		yield return null;
+		foreach(string strBought in UserDefinedClass.PStructSave_shop.ListBoughtItems)
+		{
+			ListBoughtItemsInInt.Add(int.Parse(strBought.Split('_')[0]));
+		}
+		foreach(item_garden_shop_class Pitem_garden_shop_class in GetComponentsInChildren<item_garden_shop_class>())
+		{
+			if(ListBoughtItemsInInt.Contains(Pitem_garden_shop_class.getHashCodeOfName()))
+			{
+				Pitem_garden_shop_class.ShowBoughtView();
+			}
+		}
 	}
 	
 	// Update is called once per frame

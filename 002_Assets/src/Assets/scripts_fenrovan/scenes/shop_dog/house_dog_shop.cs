@@ -58,7 +58,7 @@ public class house_dog_shop_class : MonoBehaviour {
                 Pitem_dog_set_shop_class.ObjDogInHouse.transform.position = transform.position;
                 
                 shop_dog_control_class Pshop_dog_control_class = transform.root.GetComponent<shop_dog_control_class>();
-                Pshop_dog_control_class.Pconfirm_buy_dialog_shop_class.SaveNewBoughtItem(Pitem_dog_set_shop_class, gameObject.name.GetHashCode());
+                Pshop_dog_control_class.Pconfirm_buy_dialog_shop_class.SaveNewBoughtItem(Pitem_dog_set_shop_class, gameObject.name.GetStableHashCode());
 
                 spRendDogInHouse = Pitem_dog_set_shop_class.ObjDogInHouse.GetComponent<SpriteRenderer>();
                 spRendDogInHouse.color = new Color(1f, 1f, 1f, 0f);
@@ -103,6 +103,6 @@ public class house_dog_shop_class : MonoBehaviour {
 
     public int getHashCodeOfName()
     {
-        return gameObject.name.GetHashCode();
+        return gameObject.name.GetStableHashCode();
     }
 }

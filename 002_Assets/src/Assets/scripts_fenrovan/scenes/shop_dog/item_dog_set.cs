@@ -58,7 +58,7 @@ public class item_dog_set_shop_class : MonoBehaviour, IItemParameters
 
     public int getHashCodeOfName()
     {
-        return gameObject.name.GetHashCode();
+        return gameObject.name.GetStableHashCode();
     }
 
     public string getTitleItem()

@@ -213,9 +213,16 @@ public class ManagerGlobaLFunc
     {
         if (File.Exists(SavePath))
         {
-            using (FileStream fs = File.OpenRead(SavePath))
+            try
             {
-                PSaveLoadSystem = (SaveLoadSystem)new XmlSerializer(typeof(SaveLoadSystem)).Deserialize(fs);
+                using (FileStream fs = File.OpenRead(SavePath))
+                {
+                    PSaveLoadSystem = (SaveLoadSystem)new XmlSerializer(typeof(SaveLoadSystem)).Deserialize(fs);
+                }
+            }
+            catch (System.InvalidOperationException)
+            {
+                // an empty or broken save file: the game starts with no players
             }
         }
         if (PSaveLoadSystem.ListPlayers.Count == 0)
@@ -275,6 +282,14 @@ public class ManagerGlobaLFunc
         UserDefinedClass.PStrSave_scene01 = null;
         UserDefinedClass.PStructSave_shop = null;
         MainMenuGlobClass.F_need_create_new_player = false;
+        // the player's language (languages_class keeps it in num_lang)
+        if (ListLangDirectory != null && PStrCurThrowScenes.num_lang != NumLocalLang && PStrCurThrowScenes.num_lang < ListLangDirectory.Count)
+        {
+            NumLocalLang = PStrCurThrowScenes.num_lang;
+            UserDefinedClass.CurLanguage = ListLangDirectory[NumLocalLang];
+            UserDefinedClass.LanguageReadableForMan = ListLangReadable[NumLocalLang];
+            xml_processing.ChangeLocalization();
+        }
     }
 
     public void DeletePlayer(string playerName)

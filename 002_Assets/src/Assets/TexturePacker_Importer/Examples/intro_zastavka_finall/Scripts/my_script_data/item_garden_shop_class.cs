@@ -118,7 +118,7 @@ public class item_garden_shop_class : MonoBehaviour, IItemParameters {
 	//----------------------------
 	public int getHashCodeOfName()
 	{
-		return this.gameObject.name.GetHashCode();
+		return this.gameObject.name.GetStableHashCode();
 	}
 	//-----------------------------
 	public string getTitleItem()
