@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -66,6 +67,14 @@ public static class PlayerHost
             case "rclick": EngineHost.SetMouseButton(1, true); EngineHost.Frame(); EngineHost.SetMouseButton(1, false); EngineHost.Frame(); break;
             case "hover": note = AimAt(words[1]); EngineHost.Frame(); break;
             case "click":
+                if (GameObject.Find(words[1])?.GetComponent<UnityEngine.UI.Button>() is UnityEngine.UI.Button uiButton)
+                {
+                    // a uGUI Button has no collider: Unity's EventSystem clicks it when it is active and interactable
+                    if (uiButton.enabled && uiButton.interactable) uiButton.onClick.Invoke();
+                    else note = words[1] + " is not interactable\n";
+                    EngineHost.Frame();
+                    break;
+                }
                 note = AimAt(words[1]);
                 EngineHost.Frame();
                 EngineHost.SetMouseButton(0, true); EngineHost.Frame();
@@ -89,12 +98,13 @@ public static class PlayerHost
             case "key": EngineHost.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), words[1], true)); EngineHost.Frame(); break;
             case "type": EngineHost.TypeText(Rest(1)); EngineHost.Frame(); break;
             case "send": note = Send(words[1], words[2], words.Length > 3 ? Rest(3) : null); EngineHost.Frame(); break;
-            case "call": note = Call(words[1], words.Skip(2).ToArray()); EngineHost.Frame(); break;
+            case "call": note = Call(words[1], Regex.Matches(Rest(2), "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray()); EngineHost.Frame(); break;
             case "show": return Show(words.Length > 1 ? words[1] : null);
-            case "scene": return SceneManager.GetActiveScene().name + "\n";
+            case "scene": var name = SceneManager.GetActiveScene().name; return name + (EngineHost.SceneSetups.ContainsKey(name) ? "" : " (no set-up: empty)") + "\n";
             case "quit": EngineHost.Quit(); return "";
             default: return "unknown command: " + words[0] + "\n";
         }
+        if (EngineHost.LastOpenedUrl != null) { note += "open URL " + EngineHost.LastOpenedUrl + "\n"; EngineHost.LastOpenedUrl = null; } // Application.OpenURL
         return note + Changes();
     }
 
@@ -137,6 +147,13 @@ public static class PlayerHost
         if (type == null) return "no type " + string.Join(".", parts.SkipLast(1)) + "\n";
         object obj = null;
         var flags = BindingFlags.Static | BindingFlags.Public;
+        // an instance member of a component type: that of the active component of the type, as the script holding it calls it
+        if (typeof(Component).IsAssignableFrom(type) && type.GetMember(parts[k], flags).Length == 0)
+        {
+            obj = UnityEngine.Object.FindObjectsOfType(type).FirstOrDefault();
+            if (obj == null) return "no active " + type.Name + "\n";
+            flags = BindingFlags.Instance | BindingFlags.Public;
+        }
         for (; k < parts.Length; k++, flags = BindingFlags.Instance | BindingFlags.Public)
         {
             var f = type.GetField(parts[k], flags);
@@ -153,15 +170,23 @@ public static class PlayerHost
         if (m == null) return "no method " + target + "\n";
         var ps = m.GetParameters();
         var values = ps.Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : p.DefaultValue).ToArray();
-        var result = m.Invoke(obj, values);
+        object result;
+        try { result = m.Invoke(obj, values); }
+        catch (TargetInvocationException e) { return "Exception: " + e.InnerException + "\n"; }
         return m.ReturnType == typeof(void) ? "" : "= " + result + "\n";
     }
 
     static object Convert(string s, Type t)
     {
+        if (s == "null" && !t.IsValueType) return null;
         if (t == typeof(string) || t == typeof(object)) return s;
         if (t == typeof(GameObject)) return GameObject.Find(s);
         if (t.IsEnum) return Enum.Parse(t, s);
+        if (t == typeof(Vector2) || t == typeof(Vector3)) // "x,y" or "x,y,z"
+        {
+            var v = s.Split(',').Select(Num).Append(0f).ToArray();
+            return t == typeof(Vector2) ? new Vector2(v[0], v[1]) : (object)new Vector3(v[0], v[1], v[2]);
+        }
         return System.Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
     }
 
@@ -174,6 +199,11 @@ public static class PlayerHost
                          .Where(r => r.enabled && (cam.cullingMask & (1 << r.gameObject.layer)) != 0 && Seen(cam, r))
                          .OrderByDescending(r => r.transform.position.z))
                 lines.Add(Describe(r));
+        // uGUI over the cameras: each active Text and InputField with its text, a Button, and which are not interactable
+        foreach (var ui in UnityEngine.Object.FindObjectsOfType(typeof(UnityEngine.EventSystems.UIBehaviour)).Cast<UnityEngine.EventSystems.UIBehaviour>().Where(u => u.enabled))
+            if (ui is UnityEngine.UI.Text || ui is UnityEngine.UI.Selectable)
+                lines.Add(ui.name + " ui" + (ui is UnityEngine.UI.Text t ? " text=\"" + t.text + "\"" : ui is UnityEngine.UI.InputField f ? " input=\"" + f.text + "\"" : " button")
+                    + (ui is UnityEngine.UI.Selectable { interactable: false } ? " inactive" : ""));
         return lines;
     }
 

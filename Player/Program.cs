@@ -14,5 +14,6 @@ while ((line = Console.ReadLine()) != null)
 {
     Console.Write(PlayerHost.Run(line));
     if (line.Trim() == "quit") return;
+    if (EngineHost.QuitRequested) { Console.WriteLine("Application.Quit"); PlayerHost.Run("quit"); return; }
 }
 PlayerHost.Run("quit");

@@ -14,10 +14,6 @@ public class ShopTests
     {
         PlayerHost.Start(dir);
         PlayerHost.Run("wait 5");
-        // The persist scene does not hold the money boxes yet (issue 11): the total's field that a purchase writes to,
-        // as that scene will hold it.
-        if (ManagerMoneyControl.PMoneyFieldTotalObj == null)
-            SceneParts.Text("value_total_money", "", new Vector3(0f, 3f, 30f), "Interface").AddComponent<value_total_money_class>();
         ManagerGlobaLFunc.Instance.OpenPlayer("Ann");
         ManagerGlobaLFunc.PStrCurThrowScenes.totalMoney = money;
     }

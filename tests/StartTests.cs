@@ -220,7 +220,11 @@ public class StartTests
     [Fact]
     public void InterfaceCameraRoutesClicksAndTicksPacks()
     {
-        ToMainMenu(NewSaveDir());
+        var dir = NewSaveDir();
+        ToMainMenu(dir);
+        ManagerGlobaLFunc.Instance.OpenPlayer("Ann"); // a saved player: no profile submenu forced open (P5)
+        PlayerHost.Run("quit");
+        ToMainMenu(dir);
         ItemOnCursor();
         PlayerHost.Run("rclick");
         Assert.True(ManagerCursor.AttachedObjToCursor == null);

@@ -426,7 +426,8 @@ public class hog_classic : HogImplementationClass
         {
             for (int j = i + 1; j < ListTextHogObj.Count; j++)
             {
-                Physics2D.IgnoreCollision(ListTextHogObj[i].GetComponent<Collider2D>(), ListTextHogObj[j].GetComponent<Collider2D>());
+                if (ListTextHogObj[i].GetComponent<Collider2D>() != null && ListTextHogObj[j].GetComponent<Collider2D>() != null) // the texts get theirs in Start
+                    Physics2D.IgnoreCollision(ListTextHogObj[i].GetComponent<Collider2D>(), ListTextHogObj[j].GetComponent<Collider2D>());
             }
         }
 

@@ -38,7 +38,7 @@ public class hog_gate_click : MonoBehaviour
         {
             if (GUIUtility.hotControl == 0) 
             {
-                hog_classic re = ManagerHog.GetHogReference(EnHogType.classic, null) as hog_classic;
+                HogImplementationClass re = ManagerHog.GetHogReference(EnHogType.classic, null) as HogImplementationClass;
                 IHogClickGateReaction react = this.GetComponent(typeof(IHogClickGateReaction)) as IHogClickGateReaction;
 
                 if (react != null) //условия уникального открытия врат со стороны объекта-инициатора

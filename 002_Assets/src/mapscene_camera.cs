@@ -187,6 +187,8 @@ public class mapscene_camera : MonoBehaviour
 		}
 		ManagerGlobaLFunc.PMapCamera.clearFlags = CameraClearFlags.SolidColor;
 		ManagerGlobaLFunc.PMapCamera.enabled = true;
+		ManagerGlobaLFunc.PInterfaceCamera.enabled = true;
+		ManagerGlobaLFunc.PMapCamera.GetComponent<map_camera>().EndClosingMap();
 		yield return null;
 
 		ManagerMap.F_map_opened = false;

@@ -12,5 +12,10 @@ public static class SceneList
         EngineHost.SceneSetups["scene01"] = scene01.Build;
         EngineHost.SceneSetups["shop_bandit"] = shop_bandit.Build;
         EngineHost.SceneSetups["shop"] = shop.Build;
+        EngineHost.SceneSetups["scene01hog"] = scene01hog.Build;
+        EngineHost.SceneSetups["more_games"] = more_games.Build;
+        EngineHost.SceneSetups["level_menu"] = level_menu.Build;
+        EngineHost.SceneSetups["minigame_menu"] = minigame_menu.Build;
+        EngineHost.SceneSetups["map"] = map.Build;
     }
 }

@@ -23,20 +23,23 @@ public static class persist
         interfCam.gameObject.AddComponent<interface_camera>();
         SceneParts.Camera("DiaryCamera", 5, SceneParts.Layers("Diary")).gameObject.AddComponent<diary_camera>();
         SceneParts.Camera("MenuCamera", 6, SceneParts.Layers("MenuOpt")).gameObject.AddComponent<menu_camera>();
+        SceneParts.Camera("TextureCamera", -1, SceneParts.Layers("RendTexture_camera")).gameObject.AddComponent<texture_camera>(); // renders the submenus
 
         // the fade over the scene on a scene change (Default layer) and under a miniplan (Fade layer)
         var fade = SceneParts.Sprite("FadeSprite", "Images/Common/fade_black", new Vector3(0f, 0f, 1f));
         SceneParts.Animator(fade, "Animations/Fade/FadeSprite");
         fade.AddComponent<glob_fade_sprite>();
         var blink = SceneParts.Object("ParticleBlinkActObj", Vector3.zero);
-        blink.AddComponent<ParticleSystem>();
+        blink.AddComponent<ParticleSystem>().loop = false; // one sparkle per blink
         blink.AddComponent<particle_active_obj_blink_class>();
 
         // the full-screen trigger of ControlMouseEvents, and the sound control that hands it on at each scene load
         var lockTrigger = SceneParts.Sprite("LockTrigger", "Images/Interface/full_lock", new Vector3(0f, 0f, 13f), "Interface");
         lockTrigger.AddComponent<BoxCollider2D>();
         lockTrigger.AddComponent<full_lock_class>();
-        SceneParts.Text("Text3dDescTemplate", "", new Vector3(0f, 20f, 30f), "Interface");
+        var descTemplate = SceneParts.Text("Text3dDescTemplate", "", new Vector3(0f, 20f, 30f), "Interface").GetComponent<TextMesh>();
+        (descTemplate.characterSize, descTemplate.anchor) = (0.1f, TextAnchor.MiddleCenter); // its clones (HOG names, item counters) turn their renderer on
+        descTemplate.GetComponent<MeshRenderer>().enabled = false;
         var sound = new GameObject("SoundControl");
         for (int i = 0; i < ManagerSound.DEF_Max_Count_Sound_Channels; i++) sound.AddComponent<AudioSource>();
         var soundCtrl = sound.AddComponent<sound_play_ctrl>();
@@ -56,6 +59,7 @@ public static class persist
         SceneParts.Sprite("white_increment_menu", "Images/Menu/white_increment", new Vector3(0f, 0f, 40f), "Interface").AddComponent<white_increment_menuClass>();
         SceneParts.Sprite("black_decrement_menu", "Images/Menu/black_decrement", new Vector3(0f, 0f, 41f), "Interface").AddComponent<black_decrement_menuClass>();
         SceneParts.Sprite("white_decrement_menu", "Images/Menu/white_decrement", new Vector3(0f, 0f, 42f), "Interface").AddComponent<white_decrement_menuClass>();
+        OptionsParts.Build();
 
         // the interface panels sliding in from the bottom; the inventory and common panels ride on the interface camera;
         // nothing slides the minigame table, so it lies on Default, drawn only where a scene camera sees that layer
@@ -66,16 +70,24 @@ public static class persist
 
         // what InventoryGlobFuncClass.InitInventory takes over (from InventoryBgClass.Awake)
         foreach (var name in new[] { "PfParticleClickOnInvObj", "PfParticleStopInvObj", "PfParticleOpenPlusPlan" })
-            SceneParts.Object(name, new Vector3(0f, -3.59f, 18f), "Interface").AddComponent<ParticleSystem>();
-        SceneParts.Object("cross_text_classic_hog", new Vector3(0f, 0f, 17f), "Interface");
+            SceneParts.Object(name, new Vector3(0f, -3.59f, 18f), "Interface").AddComponent<ParticleSystem>().loop = false;
+        // the HOG's spark (a clone per found item) flies to the name on the table, whose trigger it hits
+        GameObject.Find("PfParticleOpenPlusPlan").AddComponent<EffectSettings_v1>().gameObject.AddComponent<BoxCollider2D>().size = new Vector2(0.2f, 0.2f);
+        SceneParts.Sprite("cross_text_classic_hog", "Images/Interface/cross_text_classic_hog", new Vector3(0f, 0f, 17f), "Interface");
         SceneParts.Object("PlusFlyParticle_inv_anim", new Vector3(0f, 0f, 17f), "Interface").AddComponent<fly_plus_anim_class>();
         foreach (var side in new[] { "bottom", "up", "left", "right" })
-            SceneParts.Object("PlusOpenPlan_inv_anim_" + side, new Vector3(0f, 0f, 16f), "Interface").AddComponent<Animator>();
+            SceneParts.Animator(SceneParts.Object("PlusOpenPlan_inv_anim_" + side, new Vector3(0f, 0f, 16f), "Interface"), "Animations/Persist/Inventory/PlusOpenPlan_inv_anim_" + side);
+        GameObject.Find("PlusOpenPlan_inv_anim_bottom").AddComponent<open_plus_anim_class>(); // its clip's end ends the opening
         for (int i = 1; i <= 9; i++)
-            SceneParts.Sprite("PlusOption" + i + "_inv", "Images/Interface/plus_option", new Vector3(-2.58f + 0.71f * (i - 1), -3.3f, 18f), "Interface").AddComponent<Animator>();
+            SceneParts.Animator(SceneParts.Sprite("PlusOption" + i + "_inv", "Images/Interface/plus_option", new Vector3(-2.58f + 0.71f * (i - 1), -3.3f, 18f), "Interface"),
+                "Animations/Persist/Inventory/PlusOption_inv").gameObject.AddComponent<show_plus_sign_class>();
         SceneParts.Sprite("bg_DetailPlus_plan", "Images/Interface/bg_detail_plan", new Vector3(0f, 0.5f, 15f), "Interface").AddComponent<bg_detail_plan_class>();
         inventory.AddComponent<InventoryBgClass>();
         common.AddComponent<InterfCommonBgClass>();
+        DialogParts.Build();
+        InterfaceParts.Build(inventory.transform, soundCtrl);
+        MoneyParts.Build();
+        MapDiaryParts.Build();
     }
 }
 

@@ -54,6 +54,7 @@ namespace UnityEngine
             GUI.Reset();
             ScreenWidth = 1024;
             ScreenHeight = 768;
+            Screen.fullScreen = false;
             typed = "";
             QuitRequested = false;
             LastOpenedUrl = null;

@@ -57,6 +57,7 @@ public class btn_achievement_control : MonoBehaviour {
         GameObject BufObjtext = buttonfont_chang_img_behavScr.GetTitleTextObj();
         xml_processing.SetParamForLocalization(BufObjtext, En_typeXml.interfaces, "btn_achiv_mscr_mm", "name");
         button_scale_behavScr.InitMyButton(.1f, 1.04f);
+        MainMenuGlobClass.SetReferenceBtnAchievementObj(this.gameObject);
     }
 
     void mOnMouseEnter() {

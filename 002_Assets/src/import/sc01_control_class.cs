@@ -817,6 +817,7 @@ public partial class sc01_control_class : sceneTemplateClass {
 			Destroy(mas_dark[i]);
 			Destroy(mas_fishka[i]);
 			Destroy(mas_plitka[i]);		
+			Destroy(mas_tuman[i]);
 		}
 
 

@@ -2,6 +2,7 @@
 //   <trigger-or-bool name | Entry> <clip length in seconds> [<method>[@<time>][:<arg>] ...]      (# starts a comment line)
 // Setting a trigger (or a bool to true) named in the controller plays its clip: each event is sent to the Animator's
 // GameObject at its time (default: the clip's length). "Entry" plays when the Animator becomes active or gets a controller.
+// The event name localPosition with the argument "x,y,z" is a position key instead: it puts the object there at its time.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -113,7 +114,12 @@ namespace UnityEngine
             while (plays == p && nextEvent < c.Events.Length && c.Events[nextEvent].Time <= clipTime + 1e-5f)
             {
                 var e = c.Events[nextEvent++];
-                Engine.Send(gameObject, e.Method, e.Arg, true, SendMessageOptions.RequireReceiver, true);
+                if (e.Method == "localPosition")
+                {
+                    var v = e.Arg.Split(',').Select(x => float.Parse(x, CultureInfo.InvariantCulture)).ToArray();
+                    transform.localPosition = new Vector3(v[0], v[1], v[2]);
+                }
+                else Engine.Send(gameObject, e.Method, e.Arg, true, SendMessageOptions.RequireReceiver, true);
             }
         }
     }

@@ -112,7 +112,7 @@ namespace UnityEngine
                 var list = pendingStarts.ToArray();
                 pendingStarts.Clear();
                 foreach (var b in list)
-                    if (!b.started && b.on && !b.destroyed) { b.started = true; Message(b, "Start"); }
+                    if (!b.started && b.on && !b.destroyed && !destroyQueue.Contains(b) && !destroyQueue.Contains(b.go)) { b.started = true; Message(b, "Start"); }
             }
         }
 
@@ -429,7 +429,7 @@ namespace UnityEngine
                 if (!g.destroyed && g.tr.parentT == null && !g.keepOnLoad && !g.asset) DestroyNow(g);
             activeScene = name;
             suspend++;
-            try { EngineHost.SceneSetups[name](); }
+            try { EngineHost.SceneSetups.GetValueOrDefault(name)?.Invoke(); }
             finally { Resume(); }
             if (!first) SendAll("OnLevelWasLoaded", SceneManagement.SceneManager.GetActiveScene().buildIndex);
         }

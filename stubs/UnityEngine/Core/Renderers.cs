@@ -83,9 +83,11 @@ namespace UnityEngine
         public bool richText { get; set; } = true;
 
         // Plain monotone measure: a character is 0.55 of a line high; a line is characterSize x fontSize (0 = 13) / 10 units.
+        // Rich-text tags take no room when richText is on.
         internal Bounds Bounds()
         {
-            var lines = (text ?? "").Split('\n');
+            var shown = richText ? System.Text.RegularExpressions.Regex.Replace(text ?? "", "</?(b|i|size|color|material|quad)(=[^>]*)?>", "") : text ?? "";
+            var lines = shown.Split('\n');
             float line = characterSize * (fontSize == 0 ? 13 : fontSize) * 0.1f;
             var size = new Vector3(lines.Max(l => l.Length) * line * 0.55f, lines.Length * line, 0f);
             var a = anchor.ToString();

@@ -1,4 +1,5 @@
-// Stand-in for Unity's SceneManagement: scenes are the host's set-ups (EngineHost.SceneSetups); a load happens at the end of the frame.
+// Stand-in for Unity's SceneManagement: scenes are the host's set-ups (EngineHost.SceneSetups); a load happens at the end of the frame
+// (a name without a set-up loads an empty scene, as a scene whose content the first commit lacks).
 using System.Linq;
 
 namespace UnityEngine.SceneManagement
@@ -16,8 +17,8 @@ namespace UnityEngine.SceneManagement
 
         public static void LoadScene(string sceneName)
         {
-            if (EngineHost.SceneSetups.ContainsKey(sceneName)) Engine.pendingScene = sceneName;
-            else Debug.LogError("Scene '" + sceneName + "' couldn't be loaded: the host has no set-up for it.");
+            if (!EngineHost.SceneSetups.ContainsKey(sceneName)) Debug.LogError("Scene '" + sceneName + "' has no set-up in the host: it loads empty.");
+            Engine.pendingScene = sceneName;
         }
     }
 }

@@ -440,6 +440,7 @@ public static class InventoryGlobFuncClass
             // после удаления объекта из инвентаря смещаем объекты дальше инвентаря на одну позицию к началу
             // делать это значит еще в момент поиска объекта
             ListInventoryObj.Remove(goInvToRemove);
+            for (int i = 0; i < DEF_maxcount_inv_objects; i++) { ArrayOfPlusOpt[i].SetActive(i < ListInventoryObj.Count && ListInventoryObj[i].GetComponent<inventory_obj_class>().pclassInvObjSave.plusOption); } // the "+" markers follow their items
             inventory_obj_class pScrInvObj = goInvToRemove.GetComponent<inventory_obj_class>();
             ManagerGlobaLFunc.ListBufInventoryObjs.Remove(goInvToRemove);
             if (pScrInvObj.objTextSubjId != null)
@@ -564,7 +565,7 @@ public static class InventoryGlobFuncClass
                     pScrInvObj.waitCount = int.Parse(stAttributes[2].Value);
                     pScrInvObj.SubjId = int.Parse(stAttributes[3].Value);
                     pScrInvObj.curCount = 0;
-                    while (pScrInvObj.curCount < icl.count)
+                    while (pScrInvObj.curCount < icl.count && pScrInvObj.curCount < pScrInvObj.waitCount)
                     {
                         IncCountObjWithSubjectId(gObj);
                     }

@@ -18,10 +18,7 @@ public class menu_mg_button_class : MonoBehaviour
         if (UserDefinedClass.PStrSave_scene_main_menu == null)
             UserDefinedClass.PStrSave_scene_main_menu = (StructSave_main_menu)PMClobalFunc.GetSaveSceneStruct("main_menu");
 
-        if (num_button == 1)
-            UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] = 1;
-
-        if (UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 1)
+        if (num_button == 1 || UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 1)
         {
             this.gameObject.GetComponent<SpriteRenderer>().sprite = reset_normal;
         }
@@ -37,7 +34,7 @@ public class menu_mg_button_class : MonoBehaviour
         {
             if (UnityEngine.GUIUtility.hotControl == 0)
             {
-                if (UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 0)
+                if (num_button != 1 && UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 0)
                     return;
 
                 ManagerPackOperation.QueueScaleSprite(this.gameObject, 0.9f, true, true, 0.1f, false, false);
@@ -111,7 +108,7 @@ public class menu_mg_button_class : MonoBehaviour
 
     void OnMouseEnter()
     {
-        if (UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 0)
+        if (num_button != 1 && UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 0)
             return;
 
         BtnReset.GetComponent<SpriteRenderer>().sprite = reset_glow;
@@ -119,7 +116,7 @@ public class menu_mg_button_class : MonoBehaviour
 
     void OnMouseExit()
     {
-        if (UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 0)
+        if (num_button != 1 && UserDefinedClass.PStrSave_scene_main_menu.AchievStates[num_button] == 0)
             return;
 
         BtnReset.GetComponent<SpriteRenderer>().sprite = reset_normal;

@@ -102,7 +102,7 @@ public class hog_long_classic : hog_classic
             if (findedObj != null)
             {
                 // проверим что этот файл с таким же именем содержит корректный текст
-                xml_processing.ReadTagFromXmlFile(En_typeXml.hogs, splitFlyHoNames[index]);
+                xml_processing.ReadTagFromXmlFile(En_typeXml.hogs, splitFlyHoNames[Array.IndexOf(splitClickHogNames, cName)]); // the fly names go with all the names
                 if (xml_processing.GetLastXmlOperState())
                 {
                     ListClickHogObj.Add(findedObj); ;

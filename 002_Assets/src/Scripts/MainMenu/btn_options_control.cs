@@ -12,6 +12,7 @@ public class btn_options_control : MonoBehaviour
 
 	private btn_sound_mute Pbtn_sound_mute;
 	private btn_music_mute Pbtn_music_mute;
+	private btn_ambient_mute Pbtn_ambient_mute;
 	private btn_fullscreen_contol Pbtn_fullscreen_contol;
 	private btn_distortion_contol Pbtn_distortion_contol;
 
@@ -56,6 +57,10 @@ public class btn_options_control : MonoBehaviour
 				else if(OptionsObj.name == "music_mute_mm_opt")
 				{
 					Pbtn_music_mute = OptionsObj.GetComponent<btn_music_mute>();
+				}
+				else if(OptionsObj.name == "ambient_mute_mm_opt")
+				{
+					Pbtn_ambient_mute = OptionsObj.GetComponent<btn_ambient_mute>();
 				}
 				else if(OptionsObj.name == "fullscreen_control_mm_opt")
 				{
@@ -120,6 +125,7 @@ public class btn_options_control : MonoBehaviour
 
 		button_scale_behav ButtonScalePars = gameObject.GetComponent<button_scale_behav>();
 		ButtonScalePars.InitMyButton(0.1f, 1.04f);
+		MainMenuGlobClass.SetReferenceBtnOptionsObj(gameObject);
 	}
 	void mOnMouseEnter()
 	{
@@ -137,6 +143,7 @@ public class btn_options_control : MonoBehaviour
 
 		Pbtn_sound_mute.SetSoundSlidersBeforeOpen();
 		Pbtn_music_mute.SetMusicSlidersBeforeOpen();
+		Pbtn_ambient_mute.SetSoundSlidersBeforeOpen();
 		Pbtn_fullscreen_contol.SetFullScreenBeforeOpen();
 		if(Pbtn_distortion_contol != null)
 			Pbtn_distortion_contol.SetDistortionBeforeOpen();

@@ -57,6 +57,7 @@ public class btn_profile_control : MonoBehaviour
 
 		GameObject PTextObj=PButtonFont.GetTitleTextObj();
 		xml_processing.SetParamForLocalization(PTextObj, En_typeXml.interfaces, "btn_profile_mscr_mm", "name");
+		MainMenuGlobClass.SetReferenceBtnProfileObj(gameObject);
 	}
 	void mOnMouseEnter()
 	{

@@ -60,7 +60,6 @@ public class lvmenu_btn_no_class : MonoBehaviour
 	void reset_back()
 	{
 		GetComponent<SpriteRenderer>().sprite = button_normal;
-         ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.full,null);
 	    ManagerPackOperation.QueueAppearDisappearSprite(bg_continue, 0.2f, 0f, false, false, true, false);
 	    ManagerPackOperation.QueueAppearDisappearSprite(btn_ok, 0.2f, 0f, false, false, true, false);
 	    ManagerPackOperation.QueueAppearDisappearSprite(btn_no, 0.2f, 0f, false, false, true, false);

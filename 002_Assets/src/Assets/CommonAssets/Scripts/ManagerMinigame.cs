@@ -352,7 +352,7 @@ public static class ManagerMinigame
                             OutTextMesh.text = SpaceLine;
 
                             // Вычислить размер bounds получившейся строки
-                            if (OutMeshRenderer.bounds.size.x < maxSizeHelpTextMg)
+                            if (OutMeshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(oldSpaceLine))
                             {
                                 lastIndex++;
                                 oldSpaceLine = SpaceLine;

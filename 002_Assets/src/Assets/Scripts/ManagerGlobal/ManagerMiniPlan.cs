@@ -22,6 +22,7 @@ public static class ManagerMiniPlan {
    //-----------------------------------------------------------------------
    public static void InitMiniPlansOnScenes()
    {
+      DeInitMiniPlansOnScenes();
       for( int i=1; i <= DEF_MaxMiniplanCount; i++ )
       {
          string tag = "Tag_mp" + i.ToString();
@@ -64,7 +65,7 @@ public static class ManagerMiniPlan {
    //-------------------------------------------------------------------------
    public static void OpenMiniplan( int mpNum, bool b_moving_other_cam, bool b_blend_objs )
    {
-      if( ManagerGlobaLFunc.CanOpenInterface( En_maskInterface.miniplan ) == false )
+      if( ManagerGlobaLFunc.CanOpenInterface( En_maskInterface.miniplan ) == false || mpNum < 1 || mpNum > ListBufMpObjs.Count )
       {
          return;
       }

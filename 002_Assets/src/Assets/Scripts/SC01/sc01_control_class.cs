@@ -42,7 +42,7 @@ public partial class sc01_control_class : sceneTemplateClass
 			    ((i % max_x) <= (local_end % max_x)))						//строка тоже
 			{
 				if ((i % max_x) >= (local_min_x + 2) &&					//Позиция подходит для треугольника. Две левых
-				    (i % max_x) <= (local_min_x + max_x - 3) &&				//две правые
+				    (i % max_x) <= (local_min_x + screen_size_x - 3) &&				//две правые
 				    (i < (local_min_x + max_x * (local_max_y - 1))) &&			//занятие верхней строки не надо
 				    (Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&			//Центр   совпадает	
 				    (Buf_Index[i] % 10 == Buf_Index[i + 2 * max_x] % 10) &&		
@@ -67,7 +67,7 @@ public partial class sc01_control_class : sceneTemplateClass
 												
 				}
 				else if ( 
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Позиция подходит для гиперкуба из 5 фишек. Четыре правые
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для гиперкуба из 5 фишек. Четыре правые
 					(i < (local_min_x + max_x * (local_max_y - 4))) &&			//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x)] % 10) &&
@@ -116,7 +116,7 @@ public partial class sc01_control_class : sceneTemplateClass
 				}
 				else if ( 
 								
-					(i % max_x <= (local_min_x + max_x - 5)) &&		//Позиция подходит для гиперкуба из 7 фишек.
+					(i % max_x <= (local_min_x + screen_size_x - 5)) &&		//Позиция подходит для гиперкуба из 7 фишек.
 					(i < (local_min_x + max_x * (local_max_y - 1))) &&			//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&				
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&
@@ -159,7 +159,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 5;						
 				}
 				else if (
-					(i % max_x <= (local_min_x + max_x - 5)) &&		//Позиция подходит для гиперкуба из 5 фишек. По горизонтали.
+					(i % max_x <= (local_min_x + screen_size_x - 5)) &&		//Позиция подходит для гиперкуба из 5 фишек. По горизонтали.
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&				
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 3] % 10) &&
@@ -222,7 +222,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 8;											
 				}
 				else if (
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Позиция подходит для молнии вправо вертикаль
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для молнии вправо вертикаль
 					(i < local_min_x + max_x * (local_max_y - 2)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x)] % 10) &&
@@ -245,7 +245,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 9;											
 				}
 				else if (
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Позиция подходит для молнии  в право cлева напрво
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для молнии  в право cлева напрво
 					(i < local_min_x + max_x * (local_max_y - 2)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x)] % 10) &&
@@ -268,7 +268,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 10;											
 				}
 				else if (
-					(i % max_x >= (local_min_x + 2)) && 	(i % max_x <= (local_min_x + max_x - 2)) &&		//Позиция подходит для молнии  в право сверху слева
+					(i % max_x >= (local_min_x + 2)) && 	(i % max_x <= (local_min_x + screen_size_x - 2)) &&		//Позиция подходит для молнии  в право сверху слева
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x)] % 10) &&
@@ -292,7 +292,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 11;											
 				}
 				else if (
-					(i % max_x >= (local_min_x + 1)) && (i % max_x <= (local_min_x + max_x - 3)) &&		//Позиция подходит для молнии  в право сверху справа
+					(i % max_x >= (local_min_x + 1)) && (i % max_x <= (local_min_x + screen_size_x - 3)) &&		//Позиция подходит для молнии  в право сверху справа
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x)] % 10) &&
@@ -316,7 +316,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 12;											
 				}
 				else if (
-					(i % max_x <= (local_min_x + max_x - 4)) &&		//Позиция подходит для молнии из 5 фишек горизонтально слева с выходом вверх.					
+					(i % max_x <= (local_min_x + screen_size_x - 4)) &&		//Позиция подходит для молнии из 5 фишек горизонтально слева с выходом вверх.					
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&					//подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&		
@@ -340,7 +340,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 13;	
 				}					
 				else if (
-					(i % max_x <= (local_min_x + max_x - 4)) && 					//Позиция подходит для молнии из 5 фишек горизонтально слева с выходом вниз.
+					(i % max_x <= (local_min_x + screen_size_x - 4)) && 					//Позиция подходит для молнии из 5 фишек горизонтально слева с выходом вниз.
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&					//подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&		
@@ -381,7 +381,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 15;
 				}
 				else if (
-					(i % max_x <= (local_min_x + max_x - 4)) && 					//Четыре горизонтально   
+					(i % max_x <= (local_min_x + screen_size_x - 4)) && 					//Четыре горизонтально   
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&					//подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&		
 					(Buf_Index[i] % 10 == Buf_Index[i + 3] % 10) &&					
@@ -436,7 +436,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 18;	
 				}
 				else if (
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&					//подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&		
@@ -456,7 +456,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 19;	
 				}			
 				else if (
-					(i % max_x >= (local_min_x + 1)) && (i % max_x <= (local_min_x + max_x - 2)) &&	//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вниз.
+					(i % max_x >= (local_min_x + 1)) && (i % max_x <= (local_min_x + screen_size_x - 2)) &&	//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вниз.
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&					//подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * max_x] % 10) &&		
@@ -476,7 +476,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 20;	
 				}
 				else if (
-					(i % max_x >= (local_min_x + 1)) && (i % max_x <= (local_min_x + max_x - 3)) &&	//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
+					(i % max_x >= (local_min_x + 1)) && (i % max_x <= (local_min_x + screen_size_x - 3)) &&	//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&					
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&	
@@ -496,7 +496,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 21;	
 				}			
 				else if (
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&					
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&	
@@ -516,7 +516,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 22;	
 				}			
 				else if (
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x + 1] % 10) &&			//подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x + 2] % 10) &&	
@@ -536,7 +536,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 23;	
 				}			
 				else if (
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для молнии из 4 фишек горизонтально вправо с выходом вверх.
 					(i < local_min_x + max_x * (local_max_y - 1)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * max_x] % 10) &&	
@@ -568,7 +568,7 @@ public partial class sc01_control_class : sceneTemplateClass
 					Combination[i] = 25;
 				}
 				else if (
-					(i % max_x <= (local_min_x + max_x - 3)) && 					//Тройка горизонтально вправо
+					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Тройка горизонтально вправо
 					(Buf_Index[i] % 10 == Buf_Index[i + 1] % 10) &&			//подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + 2] % 10) &&					
 					(Buf_provereno[i + 1] + Buf_provereno[i + 2] == 0) && 

@@ -31,7 +31,7 @@ public static class ManagerDialog
 	private static bool b_voice_exist_int=false;
 
 
-	public static List <GameObject> ListTextDlgStrings=null;
+	public static List <GameObject> ListTextDlgStrings=new List<GameObject>();
 
 	public static List <GameObject> ListTextRejectStrings=null;
 
@@ -325,7 +325,7 @@ public static class ManagerDialog
 								textMesh.text=strTest;
 
 
-								if(MrDlgText.bounds.size.x<maxLengthDlgTextString)
+								if(MrDlgText.bounds.size.x<maxLengthDlgTextString || string.IsNullOrEmpty(strTestKeepSpace))
 								{
 									//строка помещаеться
 									indNextWord++;
@@ -553,7 +553,7 @@ public static class ManagerDialog
                                     textMesh.text=strTest;
 
 
-                                    if(MrDlgText.bounds.size.x<maxLengthDlgTextString)
+                                    if(MrDlgText.bounds.size.x<maxLengthDlgTextString || string.IsNullOrEmpty(strTestKeepSpace))
                                     {
                                         //строка помещаеться
                                         indNextWord++;
@@ -660,7 +660,7 @@ public static class ManagerDialog
 						}
 						textMesh.text=strTest;
 						
-						if(MrReachText.bounds.size.x<maxLengthRejectTextString)
+						if(MrReachText.bounds.size.x<maxLengthRejectTextString || string.IsNullOrEmpty(strTestKeepSpace))
 						{
 							//строка помещаеться
 							indNextWord++;

@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 
 // The tutorial window opened by ManagerDialog.OpenTutorial: a text from the tutorial XML, an arrow pointing at
-// something and, when asked for, the Ok/Cancel buttons. Closing fades it out.
+// something and, when asked for, the Ok/Cancel buttons. Closing fades it out and tells the scene which button closed it.
 public class bg_tutorial_class : MonoBehaviour
 {
 	public TextMesh TextTutorial;
@@ -32,7 +32,7 @@ public class bg_tutorial_class : MonoBehaviour
 	public void StartCloseTutorial(string btn_press_name)
 	{
 		StopAllCoroutines();
-		StartCoroutine(CloseTutorialProcess());
+		StartCoroutine(CloseTutorialProcess(btn_press_name));
 	}
 
 	public void FastCloseTutorial()
@@ -41,7 +41,7 @@ public class bg_tutorial_class : MonoBehaviour
 		gameObject.SetActive(false);
 	}
 
-	private IEnumerator CloseTutorialProcess()
+	private IEnumerator CloseTutorialProcess(string btn_press_name)
 	{
 		float startTime = Time.time;
 		float koef;
@@ -51,6 +51,7 @@ public class bg_tutorial_class : MonoBehaviour
 			yield return null;
 		}
 		gameObject.SetActive(false);
+		ManagerGlobaLFunc.OnTutorialClosedHandler(btn_press_name);
 	}
 
 	private void SetAlpha(float alpha)
@@ -67,5 +68,21 @@ public class bg_tutorial_class : MonoBehaviour
 			color.a = alpha;
 			tm.color = color;
 		}
+	}
+}
+
+// The Ok or Cancel button of the tutorial window: its title is the tutorial text under its own name; a press closes the
+// window with that name.
+public class btn_tutorial_class : MonoBehaviour
+{
+	void Start()
+	{
+		xml_processing.ReadTagFromXmlFile(En_typeXml.tutorial, gameObject.name);
+		GetComponentInChildren<TextMesh>().text = xml_processing.GetLastXmlOperState() ? xml_processing.GetXmlAttrValue("text") : string.Empty;
+	}
+
+	void OnMouseDown()
+	{
+		ManagerDialog.CloseTutorial(gameObject.name);
 	}
 }

@@ -7,6 +7,7 @@ public class slider_mouse_events : MonoBehaviour, I3dScaleInitParam
 
 	btn_music_mute Pbtn_music_mute;
 	btn_sound_mute Pbtn_sound_mute;
+	btn_ambient_mute Pbtn_ambient_mute;
 
 	float TimeMDownFireOnce;
 
@@ -14,6 +15,7 @@ public class slider_mouse_events : MonoBehaviour, I3dScaleInitParam
 	{
 		Pbtn_music_mute = GameObject.Find("music_mute_mm_opt").GetComponent<btn_music_mute>();
 		Pbtn_sound_mute = GameObject.Find("sound_mute_mm_opt").GetComponent<btn_sound_mute>();
+		Pbtn_ambient_mute = GameObject.Find("ambient_mute_mm_opt").GetComponent<btn_ambient_mute>();
 	}
 
 	void Start()
@@ -69,6 +71,7 @@ public class slider_mouse_events : MonoBehaviour, I3dScaleInitParam
 					BufObj = GameObject.FindGameObjectsWithTag("Tag_slider_ambient_mm_opt");
 					ManagerGlobaLFunc.PStrCurThrowScenes.ambientVolume = (iposbuf + 1.0f) / 10.0f;
 					ManagerSound.SetVolumeLoopSounds(ManagerGlobaLFunc.PStrCurThrowScenes.ambientVolume);
+					Pbtn_ambient_mute.DeactivateMute();
 				}
 				if (BufObj != null)
 				{

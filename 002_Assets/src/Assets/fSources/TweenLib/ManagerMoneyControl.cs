@@ -32,7 +32,7 @@ public static class ManagerMoneyControl
 	
 	private static int intermediate_gaming_win;
 	
-	public  static EventEnumArgument EventEndFlowMoney;
+	public  static EventEnumArgument EventEndFlowMoney = new EventEnumArgument();
 	private static bool b_flow_active;
     public  static bool b_flow_ending = false;
 	
@@ -46,7 +46,6 @@ public static class ManagerMoneyControl
 	{
 		PMClobalFunc = ManagerGlobaLFunc.Instance;
 		PMoneyFieldTotalObj = gObj;
-		EventEndFlowMoney = new EventEnumArgument();
 	}
 	public static void SetReferenceMoneyTextTotalObj(GameObject gObj)
 	{PMoneyTextTotalObj = gObj;}

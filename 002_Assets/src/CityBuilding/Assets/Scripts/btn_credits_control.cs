@@ -69,6 +69,7 @@ public class btn_credits_control : MonoBehaviour {
 		
 		button_scale_behav PbtnScale =  this.gameObject.GetComponent<button_scale_behav>();
 		PbtnScale.InitMyButton(0.1f, 1.04f);
+		MainMenuGlobClass.SetReferenceBtnCreditsObj(this.gameObject);
 	}
 	
 	void mOnMouseEnter()

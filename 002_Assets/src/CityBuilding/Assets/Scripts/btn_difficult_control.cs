@@ -85,6 +85,7 @@ public class btn_difficult_control : MonoBehaviour {
 		
 		button_scale_behav PbtnScale =  this.gameObject.GetComponent<button_scale_behav>();
 		PbtnScale.InitMyButton(0.1f, 1.04f);
+		MainMenuGlobClass.SetReferenceBtnDifficultObj(this.gameObject);
 	}
 	
 	

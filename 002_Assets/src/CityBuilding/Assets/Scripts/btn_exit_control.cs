@@ -73,6 +73,7 @@ public class btn_exit_control : MonoBehaviour {
 		
 		button_scale_behav PbtnScale =  this.gameObject.GetComponent<button_scale_behav>();
 		PbtnScale.InitMyButton(0.1f, 1.04f);
+		MainMenuGlobClass.SetReferenceBtnExitObj(this.gameObject);
 	}
 	 
 	

@@ -423,7 +423,7 @@ public static class UserDefinedClass
     /// <returns></returns>
     public static string GetObjsForOpenDetailPlanInv(string nameObj)
     {
-        return "invmp1_skorpion_fon invmp1_skorpion3";
+        return "invmp1_" + nameObj + "_fon invmp1_" + nameObj; // the plan's background and the item's drawing
     }
 
     /// <summary>
@@ -743,6 +743,7 @@ public static class UserDefinedClass
         string res=string.Empty;  //выходные стоки состояний сцен + характеристики сцен - для дальнейшего разбора в скрипте
 
         ManagerGlobaLFunc PMClobalFunc = ManagerGlobaLFunc.Instance;
+        res = (PMClobalFunc.GetSaveSceneStruct(nameAskingState) != null ? ManagerMap.En_type_scene_state_map.access_only : ManagerMap.En_type_scene_state_map.no_access).ToString(); // a scene whose state the player keeps is open
         return res;
     }
 

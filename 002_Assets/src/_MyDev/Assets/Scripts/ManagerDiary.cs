@@ -674,7 +674,7 @@ public static class ManagerDiary
 
 		FillVisiblePage (1, Vector3.zero);
 
-		ObjParentpage1.transform.position = ObjParentpage1.GetComponent <bg_diary_class>().initial_position;
+		ObjParentpage1.transform.position = ObjParentpage1.GetComponent <parent_diary_page_class>().initial_position;
 
 		ManagerSound.PlaySound("slide_next_diary_page", 2);
 	}

@@ -807,10 +807,6 @@ public class sc01_ataka_class : MonoBehaviour
 		}
 		if (this.Pcntr.f_match3 == 1)
 		{
-			this.Pcntr.Buf_Index[this.Pcntr.Index_Place] = 0;
-		}
-		if (this.Pcntr.f_match3 == 1)
-		{
 			this.Pcntr.last_bomb_color = this.Pcntr.Buf_Index[this.Pcntr.Index_Place] % 10;
 			for (int i = 0; i <= this.Pcntr.num_ident - 1; i++)
 			{
@@ -893,9 +889,9 @@ public class sc01_ataka_class : MonoBehaviour
 						color.b = 0f;
 						break;
 					case 4:
-						color.r = 0f;
-						color.g = 1f;
-						color.b = 0f;
+						color.r = 1f;
+						color.g = 0f;
+						color.b = 1f;
 						break;
 					case 5:
 						color.r = 1f;
@@ -1070,9 +1066,9 @@ public class sc01_ataka_class : MonoBehaviour
 						color.b = 0f;
 						break;
 					case 4:
-						color.r = 0f;
-						color.g = 1f;
-						color.b = 0f;
+						color.r = 1f;
+						color.g = 0f;
+						color.b = 1f;
 						break;
 					case 5:
 						color.r = 1f;
@@ -1156,9 +1152,9 @@ public class sc01_ataka_class : MonoBehaviour
 						color.b = 0f;
 						break;
 					case 4:
-						color.r = 0f;
-						color.g = 1f;
-						color.b = 0f;
+						color.r = 1f;
+						color.g = 0f;
+						color.b = 1f;
 						break;
 					case 5:
 						color.r = 1f;
@@ -1683,9 +1679,9 @@ public class sc01_ataka_class : MonoBehaviour
 						color.b = 0f;
 						break;
 					case 4:
-						color.r = 0f;
-						color.g = 1f;
-						color.b = 0f;
+						color.r = 1f;
+						color.g = 0f;
+						color.b = 1f;
 						break;
 					case 5:
 						color.r = 1f;

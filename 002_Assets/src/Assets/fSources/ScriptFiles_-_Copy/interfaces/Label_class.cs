@@ -9,7 +9,7 @@ public class text_level_win_class : MonoBehaviour
         if (xml_processing.GetLastXmlOperState() == false) { gameObject.GetComponent<TextMesh>().text = string.Empty; }
         else { gameObject.GetComponent<TextMesh>().text = (xml_processing.GetXmlAttrValue("name")); }
 
-        ManagerMoneyControl.SetReferenceMoneyTextTotalObj(gameObject);
+        ManagerMoneyControl.SetReferenceLevelWinTitleObj(gameObject);
         DontDestroyOnLoad(gameObject);
 	}
 }

@@ -42,6 +42,8 @@ public class ManagerGlobaLFunc
     public static bool bStartCameraOpenEffect;
     public static int chain_open_scene_cam_plus_fade;
     public static List<Camera> ListCamerasMovingOnExitScene;
+    static bool bDoubleAskedOnExit;
+    static _TOnEndAskDoubleOrDoubleGame ExitHeldByDouble;
 
     public static void LoadPersistScene(string persistScene, string sceneAfterPersist)
     {
@@ -56,6 +58,21 @@ public class ManagerGlobaLFunc
         if (ManagerMiniPlan.GetOpenedMiniplanNumber() != -1)
         {
             ManagerSound.PscriptSoundCtrl.StartCoroutine("ProcessExitCurrentSceneAndLoadNext", sceneName + " " + bLoadNow + " " + bOpenEffect);
+            return;
+        }
+        // a level win is offered to double before the scene is left (when the offer is on): the exit is held until the offer
+        // or the card game ends (after the scene's own OnEndAskDoubleOrDoubleGame); an exit asked meanwhile is dropped
+        if (ExitHeldByDouble != null)
+        {
+            return;
+        }
+        if (PCurPlayer != null && !bDoubleAskedOnExit && PStrCurThrowScenes.levelWin != 0 && PStrCurThrowScenes.b_enable_double_game)
+        {
+            bDoubleAskedOnExit = true;
+            ExitHeldByDouble = delegate { ExitHeldByDouble = null; ExitCurrentSceneAndLoadNext(sceneName, bLoadNow, bOpenEffect); };
+            OnEndAskDoubleOrDoubleGameHandler += ExitHeldByDouble;
+            ManagerMoneyControl.SetAskDoubleValue(PStrCurThrowScenes.levelWin);
+            ManagerDialog.ShowAskDoubleMessage();
             return;
         }
         if (bOpenEffect)
@@ -90,6 +107,10 @@ public class ManagerGlobaLFunc
         scenePrevName = SceneManager.GetActiveScene().name;
         sceneCurName = sceneName;
         ResetSceneHandlers();
+        bDoubleAskedOnExit = false;
+        // the money windows stand in every scene; the main menu hides them itself
+        ManagerMoneyControl.ShowTotalWindow(true);
+        ManagerMoneyControl.ShowLevelWinWindow(true);
         SceneManager.LoadScene(sceneName);
     }
     #endregion
@@ -101,6 +122,7 @@ public class ManagerGlobaLFunc
     public static _TGetNextSpecialBgMusic GetNextSpecialBgMusicHandler;
     public static _TOnArriveToInventory OnArriveToInventoryHandler;
     public static _TOnDiaryClosed OnDiaryClosedHandler;
+    public static _TOnTutorialClosed OnTutorialClosedHandler;
     public static _TOnHelpMinigameClosed OnHelpMinigameClosedHandler;
     public static _TOnEndShowTitleEndMinigame OnEndShowTitleEndMinigameHandler;
     public static _TOnPressingBtnSkipHog PressingBtnSkipHogHandler;
@@ -127,6 +149,7 @@ public class ManagerGlobaLFunc
         GetNextSpecialBgMusicHandler = scene.GetNextSpecialBgMusic;
         OnArriveToInventoryHandler = scene.OnArriveToInventory;
         OnDiaryClosedHandler = scene.OnDiaryClosed;
+        OnTutorialClosedHandler = scene.OnTutorialClosed;
         OnHelpMinigameClosedHandler = scene.OnHelpMinigameClosed;
         OnEndShowTitleEndMinigameHandler = scene.OnEndShowTitleEndMinigame;
         PressingBtnSkipHogHandler = scene.onPressingBtnSkipHog;
@@ -150,6 +173,7 @@ public class ManagerGlobaLFunc
         GetNextSpecialBgMusicHandler = delegate { return -1; };
         OnArriveToInventoryHandler = delegate { };
         OnDiaryClosedHandler = delegate { };
+        OnTutorialClosedHandler = delegate { };
         OnHelpMinigameClosedHandler = delegate { };
         OnEndShowTitleEndMinigameHandler = delegate { };
         PressingBtnSkipHogHandler = delegate { };
@@ -278,6 +302,9 @@ public class ManagerGlobaLFunc
             }
         }
         PStrCurThrowScenes = (StructThrowScenes)GetSaveSceneStruct("throw_scene");
+        ManagerDiary.ReloadDiary(); // the player's diary pages
+        ManagerMoneyControl.RefreshVisibleTotalValue();
+        ManagerMoneyControl.RefreshVisibleLevelWinValue();
         UserDefinedClass.PStrSave_scene_main_menu = null;
         UserDefinedClass.PStrSave_scene01 = null;
         UserDefinedClass.PStructSave_shop = null;
@@ -289,6 +316,10 @@ public class ManagerGlobaLFunc
             UserDefinedClass.CurLanguage = ListLangDirectory[NumLocalLang];
             UserDefinedClass.LanguageReadableForMan = ListLangReadable[NumLocalLang];
             xml_processing.ChangeLocalization();
+        }
+        else
+        {
+            ReOpenHello(); // the greeting names the player just opened (ChangeLocalization does it in the branch above)
         }
     }
 

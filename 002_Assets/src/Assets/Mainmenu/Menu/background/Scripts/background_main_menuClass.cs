@@ -67,7 +67,7 @@ public class background_main_menuClass : sceneTemplateClass {
 				if (GUIUtility.hotControl == 0 && !MainMenuGlobClass.F_need_create_new_player && !bAnyMenu){
 					// No necessary to close profile selecting window if user has pressed on input box for name of a player, or new profile has been created, or profile with new name to be deleted
 					if (MainMenuGlobClass.CurOpenSubMenu != MainMenuGlobClass.En_typeSubMenu.profile ||
-					    (MainMenuGlobClass.Pgui_enter_player_name.alphaBlendingSt == 0 && 
+					    (!MainMenuGlobClass.Pui_enter_player_name.IsOpen() && 
 					 	!MainMenuGlobClass.ScriptBgDeleteProfile.bOpening && !MainMenuGlobClass.ScriptBgDeleteProfile.bOpened)) {
 						MainMenuGlobClass.PrepareForOpenSubMenu (MainMenuGlobClass.En_typeSubMenu.empty);
 					}

@@ -389,7 +389,8 @@ public class player_mm_profileClass : MonoBehaviour, I3dScaleInitParam, IPlayerP
 		
 			foreach (GameObject ItemBtn in Mmbtnarr)
 			{
-				ItemBtn.GetComponent<buttonfont_chang_img_behav>().SetInActive(true);
+				if (ItemBtn.GetComponent<buttonfont_chang_img_behav>() != null) ItemBtn.GetComponent<buttonfont_chang_img_behav>().SetInActive(true);
+				else ItemBtn.GetComponent<button_chang_img_behav>().SetInActive(true);
 			}
 
 		}

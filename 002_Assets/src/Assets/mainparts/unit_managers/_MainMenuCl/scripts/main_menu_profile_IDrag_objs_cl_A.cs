@@ -509,6 +509,7 @@ public class ui_enter_player_name : MonoBehaviour
 	///////////////////////////////////////////////////////////////////////////////
 	public void OnPressedCancelBtn()
 	{		
+		compProfileClass.compTextMesh.text = String.Empty;
 		compProfileClass.SetChangeStateAndPosition(2, false, true);		
 		CloseEnterNameDialog();
 	}

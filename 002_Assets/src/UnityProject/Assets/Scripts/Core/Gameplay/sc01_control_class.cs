@@ -122,7 +122,7 @@ public partial class sc01_control_class : sceneTemplateClass
 			{
 				return;
 			}
-			if ((num == this.FirstIndex + 1 && this.FirstIndex % this.local_max_x != this.local_max_x - 1) || (num == this.FirstIndex - this.local_max_x && this.FirstIndex > this.local_max_x - 1) || (num == this.FirstIndex - 1 && this.FirstIndex % this.local_max_x != this.local_min_x) || (num == this.FirstIndex + this.max_x && this.FirstIndex < this.local_total))
+			if ((num == this.FirstIndex + 1 && this.FirstIndex % this.max_x != this.max_x - 1) || (num == this.FirstIndex - this.max_x && this.FirstIndex > this.max_x - 1) || (num == this.FirstIndex - 1 && this.FirstIndex % this.max_x != this.local_min_x) || (num == this.FirstIndex + this.max_x && this.FirstIndex < this.local_total))
 			{
 				this.SecondIndex = num;
 				this.mas_fishka[num].GetComponent<sc01_fishka_class>().f_pressed = 0;

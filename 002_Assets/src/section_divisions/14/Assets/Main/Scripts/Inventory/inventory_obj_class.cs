@@ -203,7 +203,7 @@ public class inventory_obj_class : MonoBehaviour, IMouseAttaching
 		{
 			//- если объект с таким именем есть в инвентаре, то добавляем к нему описание
 			GameObject beforeObj = InventoryGlobFuncClass.IfObjectInInventory(gameObject.name, 0);
-			if(beforeObj != null)
+			if(beforeObj == gameObject)
 			{
 				//- описание к объекта над объектом
 				GameObject objectString = GameObject.Find("Text3dDescTemplate");

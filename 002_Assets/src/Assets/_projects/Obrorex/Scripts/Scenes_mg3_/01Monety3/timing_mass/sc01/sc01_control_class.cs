@@ -269,9 +269,9 @@ public partial class sc01_control_class : sceneTemplateClass
                 // зеленый
                 if (Buf_Index[place] == 4)
             {
-                pred.r = 0f;
-                pred.g = 1f;
-                pred.b = 0f;
+                pred.r = 1f;
+                pred.g = 0f;
+                pred.b = 1f;
             }
             else
                 // красный
