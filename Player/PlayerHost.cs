@@ -180,6 +180,20 @@ public static class PlayerHost
     {
         if (s == "null" && !t.IsValueType) return null;
         if (t == typeof(string) || t == typeof(object)) return s;
+        if (t.IsArray) // "a|b|c"
+        {
+            var items = s.Split('|');
+            var array = Array.CreateInstance(t.GetElementType(), items.Length);
+            for (int i = 0; i < items.Length; i++) array.SetValue(Convert(items[i], t.GetElementType()), i);
+            return array;
+        }
+        if (t.IsClass && s.Contains('=') && !typeof(UnityEngine.Object).IsAssignableFrom(t)) // a plain parameter object: "field=value;field=value"
+        {
+            var o = Activator.CreateInstance(t);
+            foreach (var pair in s.Split(';').Select(p => p.Split('=', 2)))
+                t.GetField(pair[0]).SetValue(o, Convert(pair[1], t.GetField(pair[0]).FieldType));
+            return o;
+        }
         if (t == typeof(GameObject)) return GameObject.Find(s);
         if (t.IsEnum) return Enum.Parse(t, s);
         if (t == typeof(Vector2) || t == typeof(Vector3)) // "x,y" or "x,y,z"
@@ -190,20 +204,25 @@ public static class PlayerHost
         return System.Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
     }
 
-    // The screen as text: each active renderer that an enabled camera sees, back to front, camera by camera.
-    public static List<string> Screen()
+    // The screen as text: each active renderer that an enabled camera sees, back to front, camera by camera; with the details
+    // (show NAME) also a renderer's scale and material values and each AudioSource playing.
+    public static List<string> Screen(bool details = false)
     {
         var lines = new List<string>();
         foreach (var cam in Camera.allCameras.OrderBy(c => c.depth))
             foreach (var r in UnityEngine.Object.FindObjectsOfType(typeof(Renderer)).Cast<Renderer>()
                          .Where(r => r.enabled && (cam.cullingMask & (1 << r.gameObject.layer)) != 0 && Seen(cam, r))
                          .OrderByDescending(r => r.transform.position.z))
-                lines.Add(Describe(r));
+                lines.Add(Describe(r, details));
         // uGUI over the cameras: each active Text and InputField with its text, a Button, and which are not interactable
         foreach (var ui in UnityEngine.Object.FindObjectsOfType(typeof(UnityEngine.EventSystems.UIBehaviour)).Cast<UnityEngine.EventSystems.UIBehaviour>().Where(u => u.enabled))
             if (ui is UnityEngine.UI.Text || ui is UnityEngine.UI.Selectable)
                 lines.Add(ui.name + " ui" + (ui is UnityEngine.UI.Text t ? " text=\"" + t.text + "\"" : ui is UnityEngine.UI.InputField f ? " input=\"" + f.text + "\"" : " button")
                     + (ui is UnityEngine.UI.Selectable { interactable: false } ? " inactive" : ""));
+        if (details)
+            foreach (var a in UnityEngine.Object.FindObjectsOfType(typeof(AudioSource)).Cast<AudioSource>().Where(a => a.isPlaying))
+                lines.Add(string.Format(CultureInfo.InvariantCulture, "{0} audio {1} clip={2} volume={3:0.##}{4}{5}", a.name,
+                    Array.IndexOf(a.gameObject.GetComponents<AudioSource>(), a), a.clip.name, a.volume, a.mute ? " mute" : "", a.loop ? " loop" : ""));
         return lines;
     }
 
@@ -213,7 +232,7 @@ public static class PlayerHost
         return p.z > 0 && p.x >= 0 && p.x <= cam.pixelWidth && p.y >= 0 && p.y <= cam.pixelHeight;
     }
 
-    static string Describe(Renderer r)
+    static string Describe(Renderer r, bool details)
     {
         var s = new StringBuilder(r.name);
         var p = r.transform.position;
@@ -231,12 +250,15 @@ public static class PlayerHost
             color = text.color;
         }
         if (color != Color.white) s.Append(string.Format(CultureInfo.InvariantCulture, " color=({0:0.##}, {1:0.##}, {2:0.##}, {3:0.##})", color.r, color.g, color.b, color.a));
+        var scale = r.transform.lossyScale;
+        if (details && (Math.Round(scale.x, 2) != 1 || Math.Round(scale.y, 2) != 1)) s.Append(string.Format(CultureInfo.InvariantCulture, " scale=({0:0.##}, {1:0.##})", scale.x, scale.y));
+        if (details && r is MeshRenderer && text == null) s.Append(EngineHost.MaterialValues(r.sharedMaterial));
         return s.ToString();
     }
 
     public static string Show(string name)
     {
-        var lines = Screen();
+        var lines = Screen(name != null);
         if (name != null)
         {
             var go = GameObject.Find(name);

@@ -127,8 +127,8 @@ public class HogTests
         Assert.Null(Find("brasletOnHogTable"));
     }
 
-    // I2: in a search by shadows, the gate over the first ones shakes without a key, sends a wrong key back and opens
-    // with its own, which stays in it. The shadows close up as they are found.
+    // I2: in a search by shadows, the gate over the first ones shakes without a key, sends a wrong key back and slides
+    // open with its own, which stays in it. The shadows close up as they are found.
     [Fact]
     public void GateOverTheShadowsOpensOnlyWithItsKey()
     {
@@ -151,16 +151,40 @@ public class HogTests
         Run("click GateHogClose_1");
         Run("wait 1");
         Assert.True(ManagerHog.stateGate1);
+        Assert.Equal(-4.31f, gate.transform.position.y, 2);
         Assert.Contains("gate 1", scene.Heard);
         Assert.Null(ManagerCursor.AttachedObjToCursor);
         Assert.Null(Find("hog_kluch_1"));
-        Assert.Contains("(-2.26, -3.11, 14) sprite=hog_kluch", PlayerHost.Screen().Last(l => l.EndsWith("sprite=hog_kluch")));
+        Assert.Equal("hog_kluch", gate.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite.name);
 
         Run("click braslet");
         Run("wait 1.5");
         Assert.Null(Find("braslet_shadow"));
         Assert.Contains("rozetka_shadow (-2.98, -3.15", Shown("rozetka_shadow"));
         Assert.Contains("svecha_shadow (-0.43, -3.15", Shown("svecha_shadow"));
+    }
+
+    // I2, classic list: a name under a closed gate cannot be found until its key opens the gate.
+    [Fact]
+    public void NameUnderAClosedGateIsFoundOnlyOnceTheGateIsOpen()
+    {
+        ToHogScene();
+        var hog = OpenSearch(EnHogType.classic, Singles + " svecha", 6,
+            h => h.ActivateGatesOnHogTable("", false, "Images/Hog/gate_hog", false, "", false, "", "Images/Hog/hog_kluch", ""));
+        Run("click svecha");
+        Run("click braslet");
+        Run("wait 1");
+        Assert.Contains("svecha (-0.2, 0.9, 50)", Shown("svecha"));
+        Assert.Null(Find("braslet"));
+        Assert.DoesNotContain(Find("svecha"), hog.GetNotFoundedHogObjs());
+
+        Run("send hog_kluch_2 AttachToCursor");
+        Run("click GateHogClose_2");
+        Run("wait 1");
+        Run("click svecha");
+        Run("wait 1");
+        Assert.Null(Find("svecha"));
+        Assert.Contains("text=\"Candle\" color=(0.5, 0.5, 0.5, 1)", Shown("svechaOnHogTable"));
     }
 
     // I3: items fly into the next slots; the pieces of the marble box share one slot and count up to the XML's three

@@ -4,6 +4,7 @@
 // gates over the HOG table, the "item found" window in front of the full lock (z 13), the minigame table's skip button.
 // Sprites in script fields are blank placeholders named after their atlas frames; clips are built here as a scene file
 // holds them, with the events the scripts have a method for.
+using System;
 using UnityEngine;
 
 public static class InterfaceParts
@@ -32,9 +33,11 @@ public static class InterfaceParts
         // the gates over the columns of names on the HOG table (hog_gate_click hides them until a HOG activates them)
         for (int i = 1; i <= 3; i++)
         {
-            var gate = Pic("GateHogClose_" + i, "gate_hog", 220, 120, -2.26f + 2.26f * (i - 1), -3.11f, 15f);
+            float x = -2.26f + 2.26f * (i - 1);
+            var gate = Pic("GateHogClose_" + i, "gate_hog", 220, 120, x, -3.11f, 15f);
             gate.AddComponent<BoxCollider2D>();
-            Clips(gate, "F_start_open 0.5 OnEndGateOpen", "F_start_drag 0.3 OnEndGateDrag");
+            // opening, it slides down by its height (as ActivateGatesOnHogTable places an open gate)
+            Clips(gate, FormattableString.Invariant($"F_start_open 0.5 localPosition:{x},-4.31,15 OnEndGateOpen"), "F_start_drag 0.3 OnEndGateDrag");
             gate.AddComponent<hog_gate_click>();
             gate.AddComponent<hog_mouse_react_gate>();
         }

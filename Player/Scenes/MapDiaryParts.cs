@@ -1,9 +1,10 @@
-// Stands in for the diary objects of the scene file "persist" and for a mini plan of a scene file. The diary lies on the
-// Diary layer, each part registering itself with ManagerDiary and keeping itself across scenes (its script adds its
-// clips): the two page holders, each page's background, picture and numbers, the first text row (its script clones the
-// others), the arrows, the slider with its pointer and page label. The mini plan, Tag_mp1 on the MiniPlan layer: its
-// frame, the casket drawn in it and its close button. Button frames come from the atlases 4, 11 and 12 of
-// LoadResTexGuiClass; other art is blank placeholders named after the object.
+// Stands in for the diary and mini-plan objects of the scene file "persist" and for a mini plan of a scene file. The diary
+// lies on the Diary layer, each part registering itself with ManagerDiary and keeping itself across scenes (its script
+// adds its clips): the two page holders, each page's background, picture and numbers, the first text row (its script
+// clones the others), the arrows, the slider with its pointer and page label. The mini plans' close button rides on the
+// miniplan camera, whose clips show and hide it. A scene's mini plan, Tag_mp1 on the MiniPlan layer: its frame and the
+// casket drawn in it. Button frames come from the atlases 4, 11 and 12 of LoadResTexGuiClass; other art is blank
+// placeholders named after the object.
 using UnityEngine;
 
 public static class MapDiaryParts
@@ -25,14 +26,14 @@ public static class MapDiaryParts
         Pic("PointerSliderDiary", 30, 30, 0f, -2.75f, 7.5f, "Diary").AddComponent<pointer_slider_diary_class>();
         Pic("LabelBgSliderDiary", 60, 40, 0f, -2.35f, 7f, "Diary").AddComponent<label_bg_slider_diary_class>();
         Text("Label_Num_slider_diary", 0f, -2.35f, 6.5f, TextAnchor.MiddleCenter);
+        Button<mp_close_class>("mp_close", 50, 50, 3.7f, 2.7f, 28f, "MiniPlan", GameObject.Find("MiniPlanCamera").transform);
     }
 
     // A close-up view of the scene, hidden by ManagerMiniPlan until a scene script opens it.
     public static void MiniPlan()
     {
-        foreach (var part in new[] { Pic("mp1_frame", 800, 500, 0f, 0.5f, 30f, "MiniPlan"), Pic("mp1_casket", 200, 150, 0f, 0.3f, 29f, "MiniPlan"),
-                                     Button<mp_close_class>("mp1_close", 50, 50, 3.7f, 2.5f, 28f, "MiniPlan") })
-            part.tag = "Tag_mp1";
+        Pic("mp1_frame", 800, 500, 0f, 0.5f, 30f, "MiniPlan").tag = "Tag_mp1";
+        Pic("mp1_casket", 200, 150, 0f, 0.3f, 29f, "MiniPlan").tag = "Tag_mp1";
     }
 
     // A button of button_chang_img_behav: its role script takes its four looks from an atlas (its placeholder gives the collider its size).

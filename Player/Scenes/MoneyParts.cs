@@ -66,8 +66,8 @@ public static class MoneyParts
         var back = Enumerable.Range(0, 4).Select(i => Art("card_back", 120, 170)).ToArray();
         var cards = Enumerable.Range(1, 4).Select(i => Button<card_doubled_played_class>("player_card" + i, back, -2.1f + 1.5f * i, gy + 0.9f, gz, game, false).gameObject).ToArray();
         var inDouble = Field<value_in_double_class>("value_in_double", -2f, gy - 1.1f, gz, game);
-        var doubled = Field<scale_field_value_class>("value_double_money", 0.5f, gy - 1.1f, gz, game);
-        var step = Field<scale_field_value_class>("value_step_double", 3f, gy - 1.1f, gz, game);
+        var doubled = Text("value_double_money", 0.5f, gy - 1.1f, gz, game);
+        var step = Text("value_step_double", 3f, gy - 1.1f, gz, game);
         var result = Label<text_double_result_class>("text_double_result", 0f, gy - 1.8f, gz, game);
         var take = Button<btn_take_double_class>("btn_take_double", Frames("take_double_set", "take_double"), 0f, gy - 2.4f, gz, game, true);
         var pers = Pic("pers_double", 200, 200, -3.2f, gy - 1.6f, gz, game);
@@ -98,10 +98,16 @@ public static class MoneyParts
         return go;
     }
 
-    static GameObject Label<T>(string name, float x, float y, float z, GameObject parent) where T : MonoBehaviour
+    static GameObject Text(string name, float x, float y, float z, GameObject parent)
     {
         var go = SceneParts.Text(name, "", new Vector3(x, y, z), LayerMask.LayerToName(parent.layer), parent.transform);
         go.GetComponent<TextMesh>().characterSize = 0.1f;
+        return go;
+    }
+
+    static GameObject Label<T>(string name, float x, float y, float z, GameObject parent) where T : MonoBehaviour
+    {
+        var go = Text(name, x, y, z, parent);
         go.AddComponent<T>();
         return go;
     }
@@ -111,7 +117,7 @@ public static class MoneyParts
     {
         var go = Label<T>(name, x, y, z, parent);
         go.GetComponent<TextMesh>().text = "0";
-        if (go.GetComponent<scale_field_value_class>() == null) go.AddComponent<scale_field_value_class>();
+        go.AddComponent<scale_field_value_class>();
         return go;
     }
 

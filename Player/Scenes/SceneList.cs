@@ -17,5 +17,6 @@ public static class SceneList
         EngineHost.SceneSetups["level_menu"] = level_menu.Build;
         EngineHost.SceneSetups["minigame_menu"] = minigame_menu.Build;
         EngineHost.SceneSetups["map"] = map.Build;
+        EngineHost.SceneSetups["video"] = video.Build;
     }
 }

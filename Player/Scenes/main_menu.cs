@@ -68,6 +68,7 @@ public static class main_menu
         Label<text2_dfclt_submenu_mm>("text2_dfclt_submenu_mm", 0f, -1.6f);
 
         ProfileParts.Build();
+        AudioVideoParts.Decor(cam);
     }
 
     static T FontButton<T>(string name, float x, float y) where T : MonoBehaviour => (T)FontButton(name, typeof(T), x, y);

@@ -38,7 +38,9 @@ public static class scene01
         var restart = Pic("bg_restart", 0f, 0f, 40f);
         Text("text_reset_1", 0f, 0.4f, -1f, restart);
         Text("text_reset_2", 0f, -0.4f, -1f, restart);
-        restart.SetActive(false);
+        foreach (var (name, x, yes) in new[] { ("btn_restart_yes", -1f, true), ("btn_restart_no", 1f, false) })
+            Box(Pic(name, x, -1f, -1f, restart)).AddComponent<sc01_restart_answer_class>().b_restart = yes;
+        Box(restart, 5f, 3f).SetActive(false);
         Text("num_text", -2.69f, 6.35f, 180f);
         Text("text_kill_color", 0f, 3.4f, 140f);
         Pic("strelka_direction", 0f, 0f, 145f).AddComponent<sc01_strelka_class>();
@@ -47,10 +49,11 @@ public static class scene01
         Pic("light_ver", -7.77f, 1.52f, 180f);
         foreach (var (name, x, y) in new[] { ("cherta_horizont", 0f, -1.44f), ("cherta_vertikal", 0.3f, 0f), ("cherta_horizont_high", 0f, 0.96f), ("cherta_vertikal_right", -2.1f, 0f) })
             Pic(name, x, y, 183f).SetActive(false);
-        foreach (var (name, x, y) in new[] { ("granica_up", 0f, 2.9f), ("granica_down", 0f, -3.7f), ("granica_left", -5.25f, -0.54f), ("granica_right", 5.25f, -0.54f) })
-            Pic(name, x, y, 186f);
+        // the window's edges, where a shot's line ends (their boxes are what its particles hit)
+        foreach (var (name, x, y, w, h) in new[] { ("granica_up", 0f, 2.9f, 10.5f, 0.28f), ("granica_down", 0f, -3.98f, 10.5f, 0.28f), ("granica_left", -5.25f, -0.54f, 0.3f, 6.6f), ("granica_right", 5.25f, -0.54f, 0.3f, 6.6f) })
+            Pic(name, x, y, 186f).AddComponent<BoxCollider>().size = new Vector3(w, h, 4f);
         Pic("sunduk", 0f, 20f, 184f).AddComponent<sc01_sunduk_anim_class>();
-        Pic("medal", -1f, 3.4f, 140f).SetActive(false);
+        Inactive(Pic("medal", -1f, 3.4f, 140f)).AddComponent<sc01_star_pulse_class>();
         for (int k = 0; k < 10; k++)
         {
             Pic("cvetok_small_" + k, -5.6f + 0.4f * k, 3.4f, 140f).SetActive(false);
@@ -68,7 +71,7 @@ public static class scene01
         Box(Pic("button_reset", 4.4f, 3.4f, 140f)).AddComponent<sc01_trigger_reset_level>();
         var help = Box(Pic("help_fon", 0f, 0f, 50f), 8f, 6f);
         help.AddComponent<sc01_help_class>();
-        for (int k = 1; k <= 8; k++) Text("help_stroka_" + k, -3f, 2.5f - 0.6f * k, -1f, help);
+        for (int k = 1; k <= 8; k++) Inactive(Text("help_stroka_" + k, -3f, 2.5f - 0.6f * k, -1f, help));
         Box(Pic("button_close_help", 3.5f, 2.5f, -1f, help)).AddComponent<sc01_trigger_close_help_class>().ObjCtrlHelp = help;
         help.SetActive(false);
 
@@ -79,9 +82,13 @@ public static class scene01
         // the board templates the controller clones (begin() instantiates one of each per cell)
         var fishka = Box(Pic("fishka", 0f, 20f, 185f), 0.6f, 0.6f);
         for (int k = 1; k <= 4; k++) Pic("snejinka_" + k, 0f, 0f, -0.5f, fishka).SetActive(false);
+        Obj("3d_element", 0f, 0f, 0f, fishka).AddComponent<BoxCollider>().size = new Vector3(0.5f, 0.5f, 0.8f); // what a shot hits
         fishka.AddComponent<Animator>();
         fishka.AddComponent<sc01_fishka_class>();
         fishka.AddComponent<element_vibration_class>();
+        fishka.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic; // a piece a shot knocks out flies off
+        fishka.AddComponent<physics_ball_control_class>();
+        Physics2D.IgnoreLayerCollision(LayerMask.NameToLayer("TransparentFX"), layer); // the project's layer matrix: it flies past the board
         fishka.SetActive(false);
         ctrl.fishka_temp = fishka;
         ctrl.plitka_temp = Inactive(Pic("plitka", 0f, 20f, 195f));
@@ -114,7 +121,9 @@ public static class scene01
         water.BufSpritesRight = Frames("water_right_", 8);
         water.BufSpritesFSIdle = Frames("water_idle_", 31);
         cell.SetActive(false);
-        Obj("liquid_obj").AddComponent<liquid_control_class>().PrefLiqCell = cell;
+        var liquid = Obj("liquid_obj");
+        liquid.AddComponent<liquid_control_class>().PrefLiqCell = cell;
+        liquid.AddComponent<test_event>();
         Effects();
         var line = Obj("liniya_effect");
         line.AddComponent<particle_lighting_class>();
@@ -167,7 +176,12 @@ public static class scene01
                 for (int k = 0; k < 2; k++) Particles(Obj(name + "_part" + k, 0f, 0f, 0f, t));
             if (name == "lighting") t.AddComponent<DigitalRuby.ThunderAndLightning.LightningBoltPathScript>();
             if (name == "select2") t.AddComponent<select_effect2_control_class>();
-            if (name.StartsWith("line_of_shot") && !name.Contains("hit")) t.AddComponent<line_of_shot_control_class>();
+            if (name.StartsWith("line_of_shot") && !name.Contains("hit"))
+            {
+                t.AddComponent<line_of_shot_control_class>();
+                var shot = t.AddComponent<ParticleSystem>().collision; // its particles hit the pieces and the window's edges
+                (shot.enabled, shot.collidesWith) = (true, 1 << layer);
+            }
             t.SetActive(false);
         }
         fx.AddComponent<control_effect_clearit8_class>().CurveEffCameraExplos = new AnimationCurve();

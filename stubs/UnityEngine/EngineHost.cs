@@ -73,6 +73,7 @@ namespace UnityEngine
             Engine.RunCoroutines(false);
             Engine.RunInvokes();
             foreach (var a in Engine.comps.OfType<Animator>().Where(a => a.on && !a.destroyed).ToList()) a.Tick(FrameStep);
+            ParticleSystem.TickCollisions(FrameStep);
             Engine.Broadcast("LateUpdate");
             Engine.Broadcast("FixedUpdate");
             Physics2D.Step(FrameStep);
@@ -109,6 +110,17 @@ namespace UnityEngine
         public static void Quit() => Engine.SendAll("OnApplicationQuit", null);
 
         public static GameObject ObjectUnderMouse() => Physics2D.UnderMouse()?.gameObject;
+
+        // For the host's screen text: the values the game set on a material (a white _Color left out), a movie with its play state.
+        public static string MaterialValues(Material m) => string.Concat(m.props.Where(p => !(p.Key == "_Color" && Color.white.Equals(p.Value))).Select(p => " " + p.Key + "=" + p.Value switch
+        {
+            MovieTexture movie => movie.name + (movie.isPlaying ? " playing" : " stopped"),
+            Object o => o.name,
+            float f => f.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture),
+            Vector4 v => string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.###}, {1:0.###}, {2:0.###}, {3:0.###})", v.x, v.y, v.z, v.w),
+            Color c => string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##}, {3:0.##})", c.r, c.g, c.b, c.a),
+            var other => other.ToString()
+        }));
 
         // A prefab: in no scene, never updated nor found, kept across scene loads; Instantiate of it gives a live object.
         public static void MarkAsAsset(GameObject go)

@@ -2,7 +2,8 @@
 //   <trigger-or-bool name | Entry> <clip length in seconds> [<method>[@<time>][:<arg>] ...]      (# starts a comment line)
 // Setting a trigger (or a bool to true) named in the controller plays its clip: each event is sent to the Animator's
 // GameObject at its time (default: the clip's length). "Entry" plays when the Animator becomes active or gets a controller.
-// The event name localPosition with the argument "x,y,z" is a position key instead: it puts the object there at its time.
+// Two event names are keys of the clip's curves instead: localPosition:x,y,z puts the object there, m_IsActive:child,0|1
+// turns a child of it off or on.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -105,6 +106,8 @@ namespace UnityEngine
 
         internal override void DoDisable() => clip = null;
 
+        static float Num(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+
         internal void Tick(float dt)
         {
             var c = clip;
@@ -114,11 +117,9 @@ namespace UnityEngine
             while (plays == p && nextEvent < c.Events.Length && c.Events[nextEvent].Time <= clipTime + 1e-5f)
             {
                 var e = c.Events[nextEvent++];
-                if (e.Method == "localPosition")
-                {
-                    var v = e.Arg.Split(',').Select(x => float.Parse(x, CultureInfo.InvariantCulture)).ToArray();
-                    transform.localPosition = new Vector3(v[0], v[1], v[2]);
-                }
+                var key = e.Arg?.Split(',');
+                if (e.Method == "localPosition") transform.localPosition = new Vector3(Num(key[0]), Num(key[1]), Num(key[2]));
+                else if (e.Method == "m_IsActive") GetComponentsInChildren<Transform>(true).First(t => t.name == key[0]).gameObject.SetActive(key[1] == "1");
                 else Engine.Send(gameObject, e.Method, e.Arg, true, SendMessageOptions.RequireReceiver, true);
             }
         }

@@ -55,6 +55,7 @@ namespace UnityEngine
             else if (type == typeof(MovieTexture)) made = new MovieTexture(Number(0, 1f));
             else made = (Object)Activator.CreateInstance(type, true);
             made.name = name;
+            if (made is MovieTexture movie) movie.audioClip.name = name; // the movie's own sound track
             return made;
         }
 

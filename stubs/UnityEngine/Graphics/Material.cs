@@ -17,7 +17,7 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		readonly Dictionary<string, object> props = new Dictionary<string, object>();
+		internal readonly Dictionary<string, object> props = new Dictionary<string, object>();
 		readonly Dictionary<string, string> tags = new Dictionary<string, string>();
 		readonly HashSet<string> keywords = new HashSet<string>();
 

@@ -7,7 +7,7 @@ namespace UnityEngine
 
 	public struct ParticleCollisionEvent { }
 
-	public sealed class ParticleSystem : Component
+	public sealed partial class ParticleSystem : Component
 	{
 		const float Duration = 5f, Lifetime = 5f;
 

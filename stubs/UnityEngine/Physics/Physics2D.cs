@@ -144,18 +144,19 @@ namespace UnityEngine
             if (bodies.Count == 0 && contacts.Count == 0) return;
             var all = Colliders();
             foreach (var rb in bodies) rb.Move(dt, all);
-            var boxes = all.ToDictionary(c => c, c => c.bounds);
+            var body = all.ToDictionary(c => c, c => c.Body());
             var now = new HashSet<(Collider2D, Collider2D)>();
-            foreach (var a in all)
+            // a contact needs a trigger or a dynamic body on one side: only such colliders are paired with the others
+            var movers = all.Where(c => c.isTrigger || body[c]?.bodyType == RigidbodyType2D.Dynamic).ToList();
+            var boxes = movers.Count == 0 ? null : all.ToDictionary(c => c, c => c.bounds);
+            foreach (var a in movers)
             {
-                var ra = a.Body();
-                if (ra == null) continue;
                 foreach (var b in all)
                 {
-                    var rb = b.Body();
-                    if (a == b || ra == rb || (rb != null && b.id < a.id) || Ignored(a, b)) continue;
+                    var (ra, rb) = (body[a], body[b]);
+                    if (a == b || ra == rb || Ignored(a, b)) continue;
                     bool trigger = a.isTrigger || b.isTrigger;
-                    bool moving = ra.bodyType == RigidbodyType2D.Dynamic || rb?.bodyType == RigidbodyType2D.Dynamic;
+                    bool moving = ra?.bodyType == RigidbodyType2D.Dynamic || rb?.bodyType == RigidbodyType2D.Dynamic;
                     if (trigger ? Geo.Overlap2D(boxes[a], boxes[b], 0f) : moving && Geo.Overlap2D(boxes[a], boxes[b], Touch)) now.Add(Pair(a, b, c => c.id));
                 }
             }

@@ -145,7 +145,7 @@ public static class ManagerPackOperation
 	
 	public static void QueueSimpleDisappearSprite(GameObject gObjToAlpha, float time_dis_app, bool will_disable)
 	{
-		QueueAppearDisappearSprite (gObjToAlpha, time_dis_app, 0f, false, false, false, false);
+		QueueAppearDisappearSprite (gObjToAlpha, time_dis_app, 0f, false, false, will_disable, false);
 	}
 
 	public static void QueueAppearDisappearSprite (GameObject gObjToAlpha, float time_dis_app, float end_alpha, bool appearORdisappear, bool take_cur_alpha = false, bool will_disable = false, bool will_unvisible = false)
@@ -501,7 +501,7 @@ public static class ManagerPackOperation
 				}
 				break;
 			case 2: //back from right to middle
-				curAngle = res_prop.end_right_speed * time + Mathf.Abs(res_prop.left_acceleration) * time * time / 2f;
+				curAngle = res_prop.end_right_speed * time + Mathf.Abs(res_prop.right_acceleration) * time * time / 2f;
 				float g3 = curAngle / res_prop.max_angle_right;
 				if(g3 >= 1f){
 					gObj.transform.rotation = Quaternion.Euler(0f, 0f, res_prop.start_axis_angle);

@@ -407,7 +407,7 @@ public static class UserDefinedClass
     /// <returns></returns>
     public static string GetSceneNameAfterVideo(string videoName)
     {
-        string sceneName=string.Empty;             
+        string sceneName="scene01";             // the intro leads to the game's first scene
 
         PMClobalFunc = ManagerGlobaLFunc.Instance;
 
@@ -743,7 +743,7 @@ public static class UserDefinedClass
         string res=string.Empty;  //выходные стоки состояний сцен + характеристики сцен - для дальнейшего разбора в скрипте
 
         ManagerGlobaLFunc PMClobalFunc = ManagerGlobaLFunc.Instance;
-        res = (PMClobalFunc.GetSaveSceneStruct(nameAskingState) != null ? ManagerMap.En_type_scene_state_map.access_only : ManagerMap.En_type_scene_state_map.no_access).ToString(); // a scene whose state the player keeps is open
+        res = PMClobalFunc.GetSaveSceneStruct(nameAskingState) != null ? "access_only" : "no_access"; // a scene whose state the player keeps is open
         return res;
     }
 

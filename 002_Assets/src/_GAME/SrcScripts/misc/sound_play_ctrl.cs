@@ -180,6 +180,10 @@ public class sound_play_ctrl : MonoBehaviour {
 		}
 
 		ControlMouseEvents.InitControlMouse (this.PLockTrigger);
+		if (ManagerSound.stop_bg_reason == En_type_ending_bg.soft_stop) { // the scene left faded its music out: this scene's begins
+			ManagerSound.StopAllEff_Ambient_Bg_Sound ();
+			ManagerSound.CallBackEndPlayingBgAudio ();
+		}
 	}
 
 	void Start() {
@@ -268,7 +272,7 @@ public class sound_play_ctrl : MonoBehaviour {
 	}
 
 	public void StartSoftStoppingBgMusic() {
-		StartCoroutine(ProcessSoftStoppingBgMusic());
+		StartCoroutine("ProcessSoftStoppingBgMusic");
 	}
 
 	IEnumerator ProcessSoftStoppingBgMusic() {
@@ -304,7 +308,7 @@ public class sound_play_ctrl : MonoBehaviour {
 	}
 
 	void onEndPlayingCh0() {
-		StopCoroutine(ProcessSoftStoppingBgMusic());
+		StopCoroutine("ProcessSoftStoppingBgMusic");
 		ManagerSound.CallBackEndPlayingBgAudio();
 	}
 

@@ -606,9 +606,9 @@ public static void  CloseRenderMenu()
      return;
 	}
 	
- ControlMouseEvents.LockMouseEvent(ControlMouseEvents.En_typeLockMouse.full); //лочим события мышки до окончания
-
  if (string.IsNullOrEmpty(openedKeyMenu)) {return;}
+
+ ControlMouseEvents.LockMouseEvent(ControlMouseEvents.En_typeLockMouse.full); //лочим события мышки до окончания
  //--переносим все объекты на слой рендерной камеры
     if(ListBufOpenMenuObjs.Count>0)
 	    {

@@ -75,6 +75,8 @@ public class ManagerGlobaLFunc
             ManagerDialog.ShowAskDoubleMessage();
             return;
         }
+        // the music fades out with the scene; the next scene's begins when it has loaded (sound_play_ctrl.OnLevelWasLoaded)
+        ManagerSound.SoftStopBgMusic();
         if (bOpenEffect)
         {
             bStartCameraOpenEffect = true;
