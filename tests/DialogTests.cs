@@ -252,6 +252,7 @@ public class DialogTests
     public void SkipDialFillsWhenTheSceneAsksThenAllowsASkip()
     {
         var scene = StartInMainMenu();
+        GameObject.Find("MinigameBg").GetComponent<MinigameBgClass>().StartSwimming(true);
         ManagerMinigame.StartFillingMinigameSkip(true);
         PlayerHost.Run("wait 11");
         Assert.False(ManagerMinigame.BoxCollidFullFill.enabled || ManagerMinigame.Pbtn_skip_mg_chang_img_behav.GetInActive());

@@ -398,6 +398,7 @@ public class HogTests
     public void SkipButtonWaitsForTheDialThenAsksTheScene()
     {
         ToHogScene(sceneName: "scene01mg1");
+        Find("MinigameBg").GetComponent<MinigameBgClass>().StartSwimming(true);
         Assert.Equal(new[] { "skip mg True" }, scene.Heard);
         var button = Find("btn_skip_mg_inv").GetComponent<buttonfont_chang_img_behav>();
         Run("wait 7");

@@ -62,9 +62,9 @@ public static class persist
         OptionsParts.Build();
 
         // the interface panels sliding in from the bottom; the inventory and common panels ride on the interface camera;
-        // nothing slides the minigame table, so it lies on Default, drawn only where a scene camera sees that layer
+        // the minigame table's place is behind its skip dial (z 51-56)
         SceneParts.Sprite("hog_bg_table", "Images/Interface/hog_bg", new Vector3(0f, -3.34f, 21f), "Interface").AddComponent<HogBgClass>();
-        SceneParts.Sprite("MinigameBg", "Images/Interface/minigame_bg", new Vector3(0f, -3.34f, 22f)).AddComponent<MinigameBgClass>();
+        SceneParts.Sprite("MinigameBg", "Images/Interface/minigame_bg", new Vector3(0f, -3.34f, 60f), "Interface").AddComponent<MinigameBgClass>();
         var inventory = SceneParts.Sprite("inventory_bg_center", "Images/Interface/inventory_bg", new Vector3(0f, -3.34f, 20f), "Interface", interfCam.transform);
         var common = SceneParts.Sprite("InterfCommonBg", "Images/Interface/interf_common_bg", new Vector3(0f, -3.54f, 23f), "Interface", interfCam.transform);
 

@@ -88,7 +88,8 @@ public static class scene01
         fishka.AddComponent<element_vibration_class>();
         fishka.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic; // a piece a shot knocks out flies off
         fishka.AddComponent<physics_ball_control_class>();
-        Physics2D.IgnoreLayerCollision(LayerMask.NameToLayer("TransparentFX"), layer); // the project's layer matrix: it flies past the board
+        foreach (var flying in new[] { "TransparentFX", "Sky" }) // the project's layer matrix: a knocked-out piece flies past the board
+            Physics2D.IgnoreLayerCollision(LayerMask.NameToLayer(flying), layer);
         fishka.SetActive(false);
         ctrl.fishka_temp = fishka;
         ctrl.plitka_temp = Inactive(Pic("plitka", 0f, 20f, 195f));

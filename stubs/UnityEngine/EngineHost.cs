@@ -72,7 +72,7 @@ namespace UnityEngine
             Engine.Broadcast("Update");
             Engine.RunCoroutines(false);
             Engine.RunInvokes();
-            foreach (var a in Engine.comps.OfType<Animator>().Where(a => a.on && !a.destroyed).ToList()) a.Tick(FrameStep);
+            foreach (var a in Engine.All<Animator>().Where(a => a.on && !a.destroyed).ToList()) a.Tick(FrameStep);
             ParticleSystem.TickCollisions(FrameStep);
             Engine.Broadcast("LateUpdate");
             Engine.Broadcast("FixedUpdate");

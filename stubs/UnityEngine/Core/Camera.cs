@@ -29,8 +29,8 @@ namespace UnityEngine
 
         internal bool Live => enabled && gameObject.activeInHierarchy;
 
-        public static Camera main => Engine.comps.OfType<Camera>().FirstOrDefault(c => c.Live && c.tag == "MainCamera");
-        public static Camera[] allCameras => Engine.comps.OfType<Camera>().Where(c => c.Live).ToArray();
+        public static Camera main => Engine.All<Camera>().FirstOrDefault(c => c.Live && !c.destroyed && c.tag == "MainCamera");
+        public static Camera[] allCameras => Engine.All<Camera>().Where(c => c.Live && !c.destroyed).ToArray();
 
         // Half the view height at a distance in front of the camera.
         float HalfHeight(float distance) => orthographic ? orthographicSize : distance * MathF.Tan(fieldOfView * MathF.PI / 360f);

@@ -30,7 +30,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             foreach (var g in objects) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
-            objects.Clear(); comps.Clear(); pendingStarts.Clear(); pendingRefresh.Clear(); destroyQueue.Clear();
+            objects.Clear(); comps.Clear(); version++; pendingStarts.Clear(); pendingRefresh.Clear(); destroyQueue.Clear();
             coroutines.Clear(); invokes.Clear();
             suspend = 0; now = 0; frame = 0;
             activeScene = ""; pendingScene = null; hover = pressed = null;
@@ -38,8 +38,21 @@ namespace UnityEngine
 
         internal static void Compact()
         {
+            if (!dirty) return;
+            dirty = false;
             objects.RemoveAll(g => g.destroyed);
             comps.RemoveAll(c => c.destroyed);
+            version++;
+        }
+
+        // The components of a type, taken anew only after components were added or removed (destroyed ones stay until Compact).
+        static int version;
+        static bool dirty;
+        static readonly Dictionary<Type, (int version, Array items)> byType = new Dictionary<Type, (int, Array)>();
+        internal static T[] All<T>()
+        {
+            if (!byType.TryGetValue(typeof(T), out var e) || e.version != version) byType[typeof(T)] = e = (version, comps.OfType<T>().ToArray());
+            return (T[])e.items;
         }
 
         // ---- components and their life ----
@@ -48,7 +61,7 @@ namespace UnityEngine
         {
             c.go = g;
             g.components.Add(c);
-            if (!(c is Transform)) comps.Add(c);
+            if (!(c is Transform)) { comps.Add(c); version++; }
         }
 
         internal static Component AddComponent(GameObject g, Type type)
@@ -116,10 +129,17 @@ namespace UnityEngine
             }
         }
 
+        static readonly Dictionary<string, Dictionary<Type, bool>> receivers = new Dictionary<string, Dictionary<Type, bool>>();
+
         internal static void Broadcast(string method)
         {
-            foreach (var c in comps.ToArray())
-                if (c is MonoBehaviour b && b.started && b.on && !b.destroyed && Methods(b.GetType(), method).Length > 0) Message(b, method);
+            if (!receivers.TryGetValue(method, out var has)) receivers[method] = has = new Dictionary<Type, bool>();
+            foreach (var b in All<MonoBehaviour>())
+            {
+                if (!b.started || !b.on || b.destroyed) continue;
+                if (!has.TryGetValue(b.GetType(), out var yes)) has[b.GetType()] = yes = Methods(b.GetType(), method).Length > 0;
+                if (yes) Message(b, method);
+            }
         }
 
         // ---- messages ----
@@ -312,6 +332,7 @@ namespace UnityEngine
 
         static void Kill(GameObject g)
         {
+            dirty = true;
             foreach (var c in g.components.ToArray()) Finish(c);
             foreach (var child in g.tr.children.ToArray()) Kill(child.go);
             g.destroyed = true;
@@ -323,6 +344,7 @@ namespace UnityEngine
             if (c.on) { c.on = false; c.DoDisable(); }
             if (c.awoken) c.DoDestroy();
             c.destroyed = true;
+            dirty = true;
         }
 
         // ---- Instantiate: the hierarchy, its components and their serialized fields; references inside the copy point into the copy ----

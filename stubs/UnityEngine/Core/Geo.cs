@@ -16,6 +16,12 @@ namespace UnityEngine
         // World-space axis-aligned box of a local box (centre, size) seen through a transform.
         internal static Bounds WorldBox(Transform t, Vector3 center, Vector3 size)
         {
+            var r = t.localRotation;
+            if (t.parentT == null && r.x == 0f && r.y == 0f && r.z == 0f) // unrotated root: scale and move only
+            {
+                var s = Mul(t.localScale, size);
+                return new Bounds(t.localPosition + Mul(t.localScale, center), new Vector3(MathF.Abs(s.x), MathF.Abs(s.y), MathF.Abs(s.z)));
+            }
             Vector3 min = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue), max = new Vector3(float.MinValue, float.MinValue, float.MinValue);
             for (int i = 0; i < 8; i++)
             {

@@ -29,7 +29,7 @@ namespace UnityEngine
         public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
 
         // Seen by an enabled camera whose culling mask has the layer, with some of the bounds on screen.
-        public bool isVisible => enabled && gameObject.activeInHierarchy && Engine.comps.OfType<Camera>().Any(c => c.Live && (c.cullingMask & (1 << gameObject.layer)) != 0 && OnScreen(c));
+        public bool isVisible => enabled && gameObject.activeInHierarchy && Engine.All<Camera>().Any(c => c.Live && (c.cullingMask & (1 << gameObject.layer)) != 0 && OnScreen(c));
 
         bool OnScreen(Camera c)
         {

@@ -42,9 +42,9 @@ namespace UnityEngine
 		internal static void TickCollisions(float dt)
 		{
 			List<(Collider c, Bounds b)> live = null;
-			foreach (var ps in Engine.comps.OfType<ParticleSystem>().Where(p => p.collides && !p.spent && !p.destroyed && p.gameObject.activeInHierarchy).ToList())
+			foreach (var ps in Engine.All<ParticleSystem>().Where(p => p.collides && !p.spent && !p.destroyed && p.gameObject.activeInHierarchy).ToList())
 			{
-				live ??= Engine.comps.OfType<Collider>().Where(c => !c.destroyed && c.enabled && c.gameObject.activeInHierarchy).Select(c => (c, c.bounds)).ToList();
+				live ??= Engine.All<Collider>().Where(c => !c.destroyed && c.enabled && c.gameObject.activeInHierarchy).Select(c => (c, c.bounds)).ToList();
 				ps.Fly(dt, live);
 			}
 		}

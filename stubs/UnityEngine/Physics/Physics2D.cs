@@ -43,7 +43,7 @@ namespace UnityEngine
             velocity = new Vector2(velocity.x + force.x * k, velocity.y + force.y * k);
         }
 
-        internal void Move(float dt, List<Collider2D> all)
+        internal void Move(float dt, List<Collider2D> all, Dictionary<Collider2D, Rigidbody2D> body)
         {
             bool dynamic = bodyType == RigidbodyType2D.Dynamic;
             float vx = velocity.x, vy = velocity.y - (dynamic ? 9.81f * gravityScale * dt : 0f);
@@ -56,8 +56,8 @@ namespace UnityEngine
             transform.position = start + step;
             if (!dynamic) return;
             // Colliders it already overlapped do not stop it (it may leave them); the first new one does.
-            var mine = all.Where(c => !c.isTrigger && c.Body() == this).ToList();
-            var others = all.Where(c => !c.isTrigger && c.Body() != this).ToList();
+            var mine = all.Where(c => !c.isTrigger && body[c] == this).ToList();
+            var others = all.Where(c => !c.isTrigger && body[c] != this).ToList();
             var inside = Overlaps(mine, others, start);
             bool Blocked(Vector3 at) => Overlaps(mine, others, at).Except(inside).Any();
             if (!Blocked(start + step)) return;
@@ -104,7 +104,7 @@ namespace UnityEngine
         internal static bool Ignored(Collider2D a, Collider2D b) =>
             ignored.Contains(Pair(a, b, c => c.id)) || ignoredLayers.Contains(Pair(a.gameObject.layer, b.gameObject.layer, l => l));
 
-        internal static List<Collider2D> Colliders() => Engine.comps.OfType<Collider2D>().Where(c => !c.destroyed && c.Live).ToList();
+        internal static List<Collider2D> Colliders() => Engine.All<Collider2D>().Where(c => !c.destroyed && c.Live).ToList();
 
         public static Collider2D OverlapPoint(Vector2 point, int layerMask, float minDepth, float maxDepth) =>
             Colliders().Where(c => (layerMask & (1 << c.gameObject.layer)) != 0)
@@ -116,13 +116,13 @@ namespace UnityEngine
             new RaycastHit2D { collider = Hit(ray, distance, layerMask) };
 
         // The collider nearest along the ray whose shape holds the ray's point at the collider's z-plane.
-        internal static Collider2D Hit(Ray ray, float distance, int layerMask)
+        internal static Collider2D Hit(Ray ray, float distance, int layerMask, List<Collider2D> all = null)
         {
             Collider2D best = null;
             float bestT = distance;
             Vector3 o = ray.origin, d = ray.direction;
             if (Math.Abs(d.z) < 1e-6f) return null;
-            foreach (var c in Colliders())
+            foreach (var c in all ?? Colliders())
             {
                 if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 float t = (c.transform.position.z - o.z) / d.z;
@@ -133,18 +133,23 @@ namespace UnityEngine
         }
 
         // The mouse rule: cameras by depth, highest first; the first whose ray hits a collider of its culling mask (never layer 2).
-        internal static Collider2D UnderMouse() =>
-            Engine.comps.OfType<Camera>().Where(c => c.Live && c.targetTexture == null).OrderByDescending(c => c.depth)
-                .Select(c => Hit(c.ScreenPointToRay(Input.mousePosition), float.PositiveInfinity, c.cullingMask & ~(1 << 2)))
+        internal static Collider2D UnderMouse()
+        {
+            var all = Colliders();
+            return Engine.All<Camera>().Where(c => c.Live && c.targetTexture == null).OrderByDescending(c => c.depth)
+                .Select(c => Hit(c.ScreenPointToRay(Input.mousePosition), float.PositiveInfinity, c.cullingMask & ~(1 << 2), all))
                 .FirstOrDefault(c => c != null);
+        }
 
         internal static void Step(float dt)
         {
-            var bodies = Engine.comps.OfType<Rigidbody2D>().Where(b => !b.destroyed && b.gameObject.activeInHierarchy).ToList();
-            if (bodies.Count == 0 && contacts.Count == 0) return;
+            var bodies = Engine.All<Rigidbody2D>().Where(b => !b.destroyed && b.gameObject.activeInHierarchy).ToList();
+            // nothing moving and no trigger: no body moves and no contact can begin
+            if (contacts.Count == 0 && (bodies.Count == 0 || bodies.All(b => b.bodyType == RigidbodyType2D.Kinematic && b.velocity == Vector2.zero)
+                && !Engine.All<Collider2D>().Any(c => c.isTrigger && !c.destroyed && c.Live))) return;
             var all = Colliders();
-            foreach (var rb in bodies) rb.Move(dt, all);
             var body = all.ToDictionary(c => c, c => c.Body());
+            foreach (var rb in bodies) rb.Move(dt, all, body);
             var now = new HashSet<(Collider2D, Collider2D)>();
             // a contact needs a trigger or a dynamic body on one side: only such colliders are paired with the others
             var movers = all.Where(c => c.isTrigger || body[c]?.bodyType == RigidbodyType2D.Dynamic).ToList();
@@ -154,10 +159,10 @@ namespace UnityEngine
                 foreach (var b in all)
                 {
                     var (ra, rb) = (body[a], body[b]);
-                    if (a == b || ra == rb || Ignored(a, b)) continue;
+                    if (a == b || ra == rb) continue;
                     bool trigger = a.isTrigger || b.isTrigger;
                     bool moving = ra?.bodyType == RigidbodyType2D.Dynamic || rb?.bodyType == RigidbodyType2D.Dynamic;
-                    if (trigger ? Geo.Overlap2D(boxes[a], boxes[b], 0f) : moving && Geo.Overlap2D(boxes[a], boxes[b], Touch)) now.Add(Pair(a, b, c => c.id));
+                    if ((trigger ? Geo.Overlap2D(boxes[a], boxes[b], 0f) : moving && Geo.Overlap2D(boxes[a], boxes[b], Touch)) && !Ignored(a, b)) now.Add(Pair(a, b, c => c.id));
                 }
             }
             foreach (var p in now.Except(contacts).ToList()) Notify(p, "Enter");

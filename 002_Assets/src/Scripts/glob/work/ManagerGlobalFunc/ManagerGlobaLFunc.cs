@@ -427,6 +427,8 @@ public class ManagerGlobaLFunc
     public void InitSettingMinigame()
     {
         ObjMinigameBg = Object.FindObjectOfType<MinigameBgClass>().gameObject;
+        // the table waits below its place until a minigame slides it in (StartSwimming(true))
+        ObjMinigameBg.transform.position -= new Vector3(0f, GetMaximumMinigameHeight(), 0f);
     }
 
     public void InitSettingInventory()
