@@ -87,8 +87,8 @@ public partial class sc01_init_class : MonoBehaviour
                 i = y * delta + x;
                 Pcntr.Buf_Index[i] = 92;
             }
-        for (i = 1850; i <= 1854; i++) Pcntr.Buf_Index[1920] = 92;
-        Pcntr.Buf_Index[i] = 92;
+        for (i = 1850; i <= 1854; i++) Pcntr.Buf_Index[i] = 92;
+        Pcntr.Buf_Index[1920] = 92;
         for (i = 1650; i <= 1661; i++) Pcntr.Buf_Index[i] = 92;
         for (i = 1718; i <= 1728; i++) Pcntr.Buf_Index[i] = 92;
         for (i = 1178; i <= 1188; i++) Pcntr.Buf_Index[i] = 92;

@@ -151,7 +151,7 @@ public partial class sc01_init_class : MonoBehaviour
 		for(i=2902;i<=3152;i+=delta-1) {Pcntr.Buf_Index[i] = 92;}
 		for(i=2903;i<=3153;i+=delta-1) {Pcntr.Buf_Index[i] = 92;}
 		for(i=3057;i<=3257;i+=delta-1) {Pcntr.Buf_Index[i] = 92;}
-		for(i=2058;i<=3258;i+=delta-1) {Pcntr.Buf_Index[i] = 92;}
+		for(i=3058;i<=3258;i+=delta-1) {Pcntr.Buf_Index[i] = 92;}
 
 		for(i=2545;i<=2795;i+=delta-1) {Pcntr.Buf_Index[i] = 0;}
 		for(i=2546;i<=2846;i+=delta-1) {Pcntr.Buf_Index[i] = 0;}

@@ -21,7 +21,7 @@ public partial class sc01_control_class : sceneTemplateClass
         {
             num_selected = 0;
            
-            for (i = begin_index; i < end_index; i++)
+            for (i = begin_index; i <= end_index; i++)
             {
                 mas_dark[i].SetActive(false);
                 mas_ramka[i].SetActive(false);
@@ -43,7 +43,7 @@ public partial class sc01_control_class : sceneTemplateClass
             // эффект линий в направлении сторон света
             liniya_effect.GetComponent<particle_lighting_class>().StopPlay();
 
-            for (i = begin_index; i < end_index; i++)
+            for (i = begin_index; i <= end_index; i++)
             {
                 mas_dark[i].SetActive(false);
                 mas_ramka[i].SetActive(false);
