@@ -76,12 +76,14 @@ public static class PlayerHost
                     break;
                 }
                 note = AimAt(words[1]);
+                if (note.StartsWith("no object")) return note;
                 EngineHost.Frame();
                 EngineHost.SetMouseButton(0, true); EngineHost.Frame();
                 EngineHost.SetMouseButton(0, false); EngineHost.Frame();
                 break;
             case "drag":
-                note = AimAt(words[1]);
+                note = AimAt(words[1]) + (GameObject.Find(words[2]) == null ? "no object " + words[2] + "\n" : "");
+                if (note.Contains("no object")) return note;
                 EngineHost.Frame();
                 EngineHost.SetMouseButton(0, true); EngineHost.Frame();
                 var from = Input.mousePosition;

@@ -12,7 +12,8 @@ PlayerHost.Start(saveDir);
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-    Console.Write(PlayerHost.Run(line));
+    try { Console.Write(PlayerHost.Run(line)); }
+    catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException) { Console.WriteLine("bad command: " + line); }
     if (line.Trim() == "quit") return;
     if (EngineHost.QuitRequested) { Console.WriteLine("Application.Quit"); PlayerHost.Run("quit"); return; }
 }

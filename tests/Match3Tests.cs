@@ -12,9 +12,11 @@ public class Match3Tests
     const int Orange = 7; // a colour the generator never draws outside expert mode: pieces a test lays match nothing else
 
     // A new player, then the level menu's way in: the level and play style chosen, the scene changed with its opening effect.
-    static sc01_control_class Enter(int level, int gameMode)
+    // The stand-in's random numbers are seeded, so that each test deals the same board every run.
+    internal static sc01_control_class Enter(int level, int gameMode)
     {
         PlayerHost.Start(Path.Combine(Path.GetTempPath(), "m3-tests-" + Guid.NewGuid().ToString("N")));
+        UnityEngine.Random.InitState(level);
         PlayerHost.Run("wait 5");
         ManagerGlobaLFunc.Instance.OpenPlayer("m3");
         ManagerGlobaLFunc.PStrCurThrowScenes.is_level_menu = level;
@@ -25,7 +27,7 @@ public class Match3Tests
     }
 
     // The level entered and its start over: the board is the player's.
-    static sc01_control_class Level(int level, int gameMode)
+    internal static sc01_control_class Level(int level, int gameMode)
     {
         var c = Enter(level, gameMode);
         PlayerHost.Run("wait 5");

@@ -12,27 +12,8 @@ public class Match3WaterTests
 {
     const int Orange = 7; // a colour the generator never draws outside expert mode: pieces a test lays match nothing else
 
-    // A new player, then the level menu's way in: the level and play style chosen, the scene changed with its opening effect.
-    static sc01_control_class Enter(int level, int gameMode)
-    {
-        PlayerHost.Start(Path.Combine(Path.GetTempPath(), "m3w-tests-" + Guid.NewGuid().ToString("N")));
-        PlayerHost.Run("wait 5");
-        ManagerGlobaLFunc.Instance.OpenPlayer("m3w");
-        ManagerGlobaLFunc.PStrCurThrowScenes.is_level_menu = level;
-        ManagerGlobaLFunc.PStrCurThrowScenes.game_mode = gameMode;
-        ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("scene01", false, true);
-        while (SceneManager.GetActiveScene().name != "scene01") PlayerHost.Run("frames 1");
-        return UnityEngine.Object.FindObjectOfType<sc01_control_class>();
-    }
-
-    // The level entered and its opening over: the board is the player's.
-    static sc01_control_class Level(int level, int gameMode)
-    {
-        var c = Enter(level, gameMode);
-        PlayerHost.Run("wait 5");
-        Assert.False(ControlMouseEvents.isFullLocking());
-        return c;
-    }
+    static sc01_control_class Enter(int level, int gameMode) => Match3Tests.Enter(level, gameMode);
+    static sc01_control_class Level(int level, int gameMode) => Match3Tests.Level(level, gameMode);
 
     static int Cell(sc01_control_class c, int row, int column) => row * c.max_x + column;
 
