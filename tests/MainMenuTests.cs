@@ -131,16 +131,19 @@ public class MainMenuTests
         Assert.Equal(MainMenuGlobClass.En_typeSubMenu.empty, MainMenuGlobClass.CurOpenSubMenu);
     }
 
-    [Fact] // M4
+    [Fact] // M4, V1: each of the five modes' buttons wears its title; expert mode is played (with a click sound)
     public void PlayClosesTheOpenSubmenuSetsTheGameModeAndOpensTheLevelMenu()
     {
         StartWithPlayer(t => t.is_level_menu = 1);
+        foreach (var (button, tag) in new[] { ("play", "play"), ("timer", "timer"), ("expert", "expert"), ("play_m3", "play_m3"), ("timer_m3", "timer_m3") })
+            Assert.Equal(Xml(En_typeXml.interfaces, "btn_" + tag + "_mscr_mm"), Text("Title_btn_" + button + "_mm"));
         ShowSecondRow();
         PlayerHost.Run("click btn_credits_mm");
         PlayerHost.Run("wait 1");
-        PlayerHost.Run("click btn_play_m3_mm");
+        PlayerHost.Run("click btn_expert_mm");
+        Assert.Contains("clip=click_button", PlayerHost.Show("SoundControl"));
         Assert.Equal(MainMenuGlobClass.En_typeSubMenu.empty, MainMenuGlobClass.CurOpenSubMenu);
-        Assert.Equal(3, ManagerGlobaLFunc.PStrCurThrowScenes.game_mode);
+        Assert.Equal(2, ManagerGlobaLFunc.PStrCurThrowScenes.game_mode);
         Assert.Equal(0, ManagerGlobaLFunc.PStrCurThrowScenes.is_level_menu);
         PlayerHost.Run("wait 2");
         Assert.Equal("level_menu\n", PlayerHost.Run("scene"));

@@ -261,10 +261,14 @@ public class Match3WaterTests
         Assert.All(lines, l => Assert.False(l.isPlaying));
         PlayerHost.Run("frames 5");
         Assert.Equal(2, All<sc01_molniya_anim_class>().Count(m => m.flag == 1));
+        Assert.Null(GameObject.Find("lighting_distortion(Clone)")); // O5: no distortion while the options have it off (as a new player has)
         PlayerHost.Run("wait 1");
         Assert.Empty(All<sc01_molniya_anim_class>().Where(m => m.flag == 1));
         PlayerHost.Run("wait 2");
         Assert.Contains(All<Animator>(), a => a.name.StartsWith("fishka(Clone)") && a.enabled && a.TriggersSet.Contains("F_scale_horizontal"));
+        ManagerGlobaLFunc.PStrCurThrowScenes.useDistortion = true;
+        GameObject.Find("obj_control_particle").GetComponent<control_destroy_particle_class>().ActivateLightingDistortion(Vector3.zero);
+        Assert.NotNull(GameObject.Find("lighting_distortion(Clone)"));
     }
 
     // G5 on level 2 (the camera going right): with its first twenty columns dug the camera follows the water to columns

@@ -86,10 +86,13 @@ public class OptionsTests
     public void OptionsOpenAndCloseInALevel()
     {
         MainMenu();
+        ManagerGlobaLFunc.PStrCurThrowScenes.ambientMuting = ManagerGlobaLFunc.PStrCurThrowScenes.useDistortion = true;
         Level();
         PlayerHost.Run("click button_menu");
         PlayerHost.Run("wait 1");
         Assert.Contains("BgOptionsMenu (3.5, 0.25, 28)", PlayerHost.Show(null));
+        Assert.Contains("sprite=sp_TexMute", PlayerHost.Show("ambient_mute_mm_opt"));
+        Assert.Contains("sprite=sp_TexFullScrOn", PlayerHost.Show("explosion_distortion_mm_opt"));
         Assert.Contains("Btn_opt_mm", PlayerHost.Show(null));
         Assert.Contains("under LockTrigger", PlayerHost.Run("hover button_menu"));
 
@@ -227,6 +230,9 @@ public class OptionsTests
         Assert.Contains("text=\"Музыка\"", PlayerHost.Show("musicname_opt_submenu_mm"));
         Assert.Contains("text=\"Настройки\"", PlayerHost.Show("btn_options_mm"));
         Assert.Contains("text=\"Привет, Olga\"", PlayerHost.Show("HelloText"));
+        foreach (var (name, text) in new[] { ("Title_btn_moreless_mm", "Меньше"), ("Title_btn_more_games_mm", "Другие игры"),
+            ("text_game_type_dg_chains", "Цепочки"), ("text_game_type_dg_match3", "Три в ряд") })
+            Assert.Equal(text, GameObject.Find(name).GetComponent<TextMesh>().text);
         var english = GameObject.Find("btn_lang_English").GetComponent<SpriteRenderer>();
         Assert.Equal(0f, english.color.a);
         Assert.False(ControlMouseEvents.isFullLocking());
@@ -238,6 +244,9 @@ public class OptionsTests
         PlayerHost.Run("wait 1");
         Assert.Equal(0f, english.color.a);
         Assert.Equal("Russian", UserDefinedClass.CurLanguage);
+        Level(); // the money windows, captioned once at the start, show in a level
+        Assert.Contains("text=\"Всего\"", PlayerHost.Show("text_total_money"));
+        Assert.Contains("text=\"Выигрыш уровня\"", PlayerHost.Show("text_level_win"));
         PlayerHost.Run("quit");
         Assert.Equal("1", Saved(dir, "num_lang"));
     }

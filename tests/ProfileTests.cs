@@ -57,7 +57,8 @@ public class ProfileTests
         Assert.Contains("player_profile_name_1 (0, 1.03, 30) text=\"Bob\"", PlayerHost.Show(null));
     }
 
-    // P2: a click on another slot opens that player: its settings, language and greeting; the save names it current.
+    // P2: a click on another slot opens that player: its settings and their sound, language and greeting; the save names
+    // it current.
     [Fact]
     public void ClickOnASlotOpensThatPlayer()
     {
@@ -65,13 +66,16 @@ public class ProfileTests
         ToMainMenu(dir);
         ManagerGlobaLFunc.Instance.OpenPlayer("Ann");
         ManagerGlobaLFunc.PStrCurThrowScenes.musicVolume = 0.7f;
+        ManagerGlobaLFunc.PStrCurThrowScenes.musicMuting = true;
         ManagerGlobaLFunc.PStrCurThrowScenes.num_lang = 1;
         ManagerGlobaLFunc.Instance.OpenPlayer("Bob");
         PlayerHost.Run("quit");
         ToMainMenu(dir);
+        var music = GameObject.Find("SoundControl").GetComponent<AudioSource>();
+        Assert.Equal((0.3f, false), (music.volume, music.mute));
         OpenProfiles();
         PlayerHost.Run("click player_profile_0");
-        Assert.Equal(0.7f, ManagerGlobaLFunc.PStrCurThrowScenes.musicVolume);
+        Assert.Equal((0.7f, true), (music.volume, music.mute));
         Assert.Equal(ManagerGlobaLFunc.ListLangDirectory[1], UserDefinedClass.CurLanguage);
         xml_processing.ReadTagFromXmlFile(En_typeXml.messages, "CText_hello_in_main_menu");
         Assert.Contains("text=\"" + xml_processing.GetXmlAttrValue(0) + " Ann\"", PlayerHost.Show("HelloText"));
@@ -97,7 +101,7 @@ public class ProfileTests
         Assert.Equal(new[] { "Ann", "Bob", "current Bob" }, Saved(dir));
     }
 
-    // P3: a name that exists shows its message and OK does nothing; Cancel then keeps that player.
+    // P3: a name that exists shows its message and OK does nothing; Cancel then keeps the player who was current.
     [Fact]
     public void ExistingNameIsRefusedAndCancelKeepsThatPlayer()
     {
@@ -112,7 +116,8 @@ public class ProfileTests
         PlayerHost.Run("wait 1");
         Assert.False(MainMenuGlobClass.Pui_enter_player_name.IsOpen());
         Assert.Equal(2, ManagerGlobaLFunc.Instance.GetPlayersCount());
-        Assert.Equal("Ann", Saved(dir)[0]);
+        Assert.EndsWith(" Bob\"", PlayerHost.Show("HelloText").Trim());
+        Assert.Equal(new[] { "Ann", "Bob", "current Bob" }, Saved(dir));
     }
 
     // P4: Delete asks; Cancel keeps the player, OK deletes it at the end of its slot's animation, opens the top one

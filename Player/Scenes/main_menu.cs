@@ -23,11 +23,15 @@ public static class main_menu
         hello.GetComponent<TextMesh>().characterSize = 0.25f;
         hello.AddComponent<HelloTextClass>();
 
-        // the play buttons under their game-type labels; the difficulty buttons take the first as ObjBtnPlay
+        // the play buttons of the five game modes in a row under their game-type labels (chains: play, timer, expert;
+        // match 3: play, timer); the difficulty buttons take the first as ObjBtnPlay
         Label<Assets._GAME.Scripts.MainMenu.MainScreenBtn.text_game_type_dg_class>("text_game_type_dg_chains", -5.3f, 2.75f, 50f, "Add_Main");
         var play = FontButton<btn_play_control>("btn_play_mm", -5.3f, 2.3f);
+        FontButton<btn_play_control>("btn_timer_mm", -3.2f, 2.3f).game_mode = 1;
+        FontButton<btn_play_control>("btn_expert_mm", -1.1f, 2.3f).game_mode = 2;
         Label<Assets._GAME.Scripts.MainMenu.MainScreenBtn.text_game_type_dg_class>("text_game_type_dg_match3", -5.3f, 1.75f, 50f, "Add_Main");
         FontButton<btn_play_control>("btn_play_m3_mm", -5.3f, 1.3f).game_mode = 3;
+        FontButton<btn_play_control>("btn_timer_m3_mm", -3.2f, 1.3f).game_mode = 4;
 
         SceneParts.Animator(FontButton<btn_moreless_control>("btn_moreless_mm", -5.3f, 0.5f).gameObject, "Animations/Menu/btn_moreless");
         foreach (var (name, type, x, y) in new[] {

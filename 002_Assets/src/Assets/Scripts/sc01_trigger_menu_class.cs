@@ -19,6 +19,7 @@ public class sc01_trigger_menu_class : MonoBehaviour {
   //	ссылки на контролы для менюшек
   private btn_sound_mute Pbtn_sound_mute;
   private btn_music_mute Pbtn_music_mute;
+  private btn_ambient_mute Pbtn_ambient_mute;
   private btn_fullscreen_contol Pbtn_fullscreen_contol;
   private btn_distortion_contol Pbtn_distortion_contol;
 
@@ -58,6 +59,8 @@ public class sc01_trigger_menu_class : MonoBehaviour {
 							Pbtn_sound_mute = Lobj.GetComponent<btn_sound_mute>();
 						else if (Lobj.name == "music_mute_mm_opt")
 							Pbtn_music_mute = Lobj.GetComponent<btn_music_mute>();
+						else if (Lobj.name == "ambient_mute_mm_opt")
+							Pbtn_ambient_mute = Lobj.GetComponent<btn_ambient_mute>();
 						else if (Lobj.name == "fullscreen_control_mm_opt")
 							Pbtn_fullscreen_contol = Lobj.GetComponent<btn_fullscreen_contol>();
 						else if (Lobj.name == "explosion_distortion_mm_opt")
@@ -68,7 +71,9 @@ public class sc01_trigger_menu_class : MonoBehaviour {
 				ManagerSound.PlaySound("click_button", 2);
 		      Pbtn_sound_mute.SetSoundSlidersBeforeOpen();
 		      Pbtn_music_mute.SetMusicSlidersBeforeOpen();
+		      Pbtn_ambient_mute.SetSoundSlidersBeforeOpen();
 		      Pbtn_fullscreen_contol.SetFullScreenBeforeOpen();
+		      Pbtn_distortion_contol.SetDistortionBeforeOpen();
 
 				ManagerGlobaLFunc.PMenuCamera.gameObject.SetActive(true);
 

@@ -10,6 +10,7 @@ public class btn_menu_inv_class : MonoBehaviour {
 	ManagerGlobaLFunc PMClobalFunc = null;
 	btn_sound_mute 	Pbtn_sound_mute = null;
 	btn_music_mute 	Pbtn_music_mute = null;
+	btn_ambient_mute Pbtn_ambient_mute = null;
 	btn_fullscreen_contol Pbtn_fullscreen_contol = null;
 	btn_distortion_contol Pbtn_distortion_contol = null;
 
@@ -91,6 +92,10 @@ public class btn_menu_inv_class : MonoBehaviour {
 					{
 						Pbtn_music_mute = tmpObj.GetComponent<btn_music_mute>();
 					}
+					else if (tmpObj.name == "ambient_mute_mm_opt")
+					{
+						Pbtn_ambient_mute = tmpObj.GetComponent<btn_ambient_mute>();
+					}
 					else if (tmpObj.name == "fullscreen_control_mm_opt")
 					{
 						Pbtn_fullscreen_contol = tmpObj.GetComponent<btn_fullscreen_contol>();
@@ -107,6 +112,7 @@ public class btn_menu_inv_class : MonoBehaviour {
 
 			Pbtn_sound_mute.SetSoundSlidersBeforeOpen();
 			Pbtn_music_mute.SetMusicSlidersBeforeOpen();
+			Pbtn_ambient_mute.SetSoundSlidersBeforeOpen();
 			Pbtn_fullscreen_contol.SetFullScreenBeforeOpen();
 			Pbtn_distortion_contol.SetDistortionBeforeOpen();
 			

@@ -75,6 +75,7 @@ public class btn_moregames_control : MonoBehaviour
 		
 		
 		PbtnFontChangImg.InitMyButton(structDefineBtn);
+		xml_processing.SetParamForLocalization(PbtnFontChangImg.GetTitleTextObj(), En_typeXml.interfaces, "btn_more_games_mm", "name");
 		button_scale_behav PbtnScale =  this.gameObject.GetComponent<button_scale_behav>();
 		PbtnScale.InitMyButton(0.1f, 1.04f);
 	}

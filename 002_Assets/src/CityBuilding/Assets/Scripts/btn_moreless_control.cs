@@ -152,6 +152,8 @@ public class btn_moreless_control : MonoBehaviour
 		}
 		
 		btnFontChangImg.InitMyButton(structDefineBtn);
+		if(bmore == false)
+			xml_processing.SetParamForLocalization(btnFontChangImg.GetTitleTextObj(), En_typeXml.interfaces, "btn_less_mscr_mm", "name");
 	}
 	
 	

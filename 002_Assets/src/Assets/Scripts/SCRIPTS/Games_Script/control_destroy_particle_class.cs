@@ -15,7 +15,7 @@ public class control_destroy_particle_class : MonoBehaviour
 
 	public void ActivateLightingDistortion(Vector3 pos_v3)
 	{
-		StartCoroutine(PlayCopyProcess(1, pos_v3, pos_v3));
+		if (ManagerGlobaLFunc.PStrCurThrowScenes.useDistortion) StartCoroutine(PlayCopyProcess(1, pos_v3, pos_v3));
 	}
 
 	public void ActivateFlyingStars(Vector3 pos_v3, Vector3 targ_pos_v3)

@@ -9,6 +9,7 @@ public class text_level_win_class : MonoBehaviour
         if (xml_processing.GetLastXmlOperState() == false) { gameObject.GetComponent<TextMesh>().text = string.Empty; }
         else { gameObject.GetComponent<TextMesh>().text = (xml_processing.GetXmlAttrValue("name")); }
 
+        xml_processing.SetParamForLocalization(gameObject, En_typeXml.interfaces, "level_win_money", "name");
         ManagerMoneyControl.SetReferenceLevelWinTitleObj(gameObject);
         DontDestroyOnLoad(gameObject);
 	}
@@ -22,6 +23,7 @@ public class text_total_money_class : MonoBehaviour
         xml_processing.ReadTagFromXmlFile(En_typeXml.interfaces, "total_money");
         if (xml_processing.GetLastXmlOperState() == false) { gameObject.GetComponent<TextMesh>().text = string.Empty; }
         else { gameObject.GetComponent<TextMesh>().text = (xml_processing.GetXmlAttrValue("name")); }
+		xml_processing.SetParamForLocalization(gameObject, En_typeXml.interfaces, "total_money", "name");
 	
 		ManagerMoneyControl.SetReferenceMoneyTextTotalObj(gameObject);
 		DontDestroyOnLoad(gameObject);

@@ -304,6 +304,13 @@ public class ManagerGlobaLFunc
             }
         }
         PStrCurThrowScenes = (StructThrowScenes)GetSaveSceneStruct("throw_scene");
+        // the player's sound, as the options set it
+        ManagerSound.SetMuteBgMusic(PStrCurThrowScenes.musicMuting);
+        ManagerSound.SetVolumeBgMusic(PStrCurThrowScenes.musicVolume);
+        ManagerSound.SetMuteEffSounds(PStrCurThrowScenes.soundMuting);
+        ManagerSound.SetVolumeEffectSounds(PStrCurThrowScenes.soundVolume);
+        ManagerSound.SetMuteAmbient(PStrCurThrowScenes.ambientMuting);
+        ManagerSound.SetVolumeLoopSounds(PStrCurThrowScenes.ambientVolume);
         ManagerDiary.ReloadDiary(); // the player's diary pages
         ManagerMoneyControl.RefreshVisibleTotalValue();
         ManagerMoneyControl.RefreshVisibleLevelWinValue();

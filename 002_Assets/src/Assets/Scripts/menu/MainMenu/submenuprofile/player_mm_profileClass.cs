@@ -363,6 +363,7 @@ public class player_mm_profileClass : MonoBehaviour, I3dScaleInitParam, IPlayerP
 	        {
 	        	if(ItemObj.activeSelf==true)
 	        	{
+	        		if(ItemObj.GetComponent<player_mm_profileClass>().GetPlayerName()==PMClobalFunc.GetCurrentPlayerName()) { IsPlayingJObj = ItemObj; break; } // the current player stays current
 
 	        		if(ItemObj.transform.position.y>MinYJPos)
 	        		{
