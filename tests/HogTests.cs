@@ -392,17 +392,25 @@ public class HogTests
         Assert.Equal(Find("hog_kluch_2").transform.position.z - 4f, particle.transform.position.z);
     }
 
-    // I10: in a minigame the skip dial fills (two halves of 5 s) while the button is inactive (it takes no click); then the button is
-    // active and a press asks the scene to skip and empties the dial.
+    // I10, C6, I6: in a minigame the skip dial fills (two halves of 5 s) while the button is inactive (it takes no click); then the button is
+    // active and a press asks the scene to skip and empties the dial. The dial and the button stay in their places on the table.
     [Fact]
     public void SkipButtonWaitsForTheDialThenAsksTheScene()
     {
-        ToHogScene(sceneName: "scene01mg1");
-        Find("MinigameBg").GetComponent<MinigameBgClass>().StartSwimming(true);
+        ToHogScene();
+        ManagerGlobaLFunc.Instance.SwimMinigameInOutVisibleZone(true); // the table in view, a minigame scene loads
+        Run("wait 1");
+        Assert.False(Find("btn_skip_mg_inv").GetComponent<Collider2D>().enabled);
+        EngineHost.SceneSetups["scene01mg1"] = EngineHost.SceneSetups["scene01hog"];
+        ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("scene01mg1");
+        Run("wait 2");
         Assert.Equal(new[] { "skip mg True" }, scene.Heard);
         var button = Find("btn_skip_mg_inv").GetComponent<buttonfont_chang_img_behav>();
+        var dial = new[] { ManagerMinigame.PSkipEmptyFillObj, ManagerMinigame.PSkipEmptyFillObj2, ManagerMinigame.PSkipFullFillObj, ManagerMinigame.PSkipFullFillObj2, button.gameObject };
+        string OnTable() => string.Join(" ", dial.Select(o => o.transform.position.y - Find("MinigameBg").transform.position.y));
         Run("wait 7");
         Assert.False(button.GetInActive() || Find("btn_skip_mg_inv").GetComponent<Collider2D>().enabled);
+        Assert.Equal("-3.34 0 0 0 0 0", Find("MinigameBg").transform.position.y + " " + OnTable());
         Run("wait 3.5");
         Assert.True(button.GetInActive() && ManagerMinigame.BoxCollidFullFill.enabled);
         Assert.Contains("F_start_animation", ManagerMinigame.PParticleSkipAnimator.TriggersSet);
@@ -410,5 +418,9 @@ public class HogTests
         Run("send btn_skip_mg_inv mOnMouseDown");
         Assert.Equal("skip mg False", scene.Heard.Last());
         Assert.False(button.GetInActive());
+        Assert.Equal("0 0 0 0 0", OnTable());
+        ManagerGlobaLFunc.Instance.SwimMinigameInOutVisibleZone(false);
+        Run("wait 1");
+        Assert.Equal("0 0 0 0 0", OnTable());
     }
 }

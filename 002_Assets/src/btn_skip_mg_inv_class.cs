@@ -62,13 +62,13 @@ public class btn_skip_mg_inv_class : MonoBehaviour
 			guiProfile.Text = string.Empty;
 		}
 		_component_behaviour.InitMyButton(guiProfile);
-		_component_behaviour.SetInActive(false);
 
 	   	ManagerGlobaLFunc.ListBufMinigameObjs.Add(gameObject);
 
 		GameObject ObjTextInfo;
 		button_scale_behav _component_transform = gameObject.GetComponent<button_scale_behav>();
 		_component_transform.InitMyButton(0.1f, 1.03f);	// with text
+		_component_behaviour.SetInActive(false);
 
 		ObjTextInfo = _component_behaviour.GetTitleTextObj();
 		if(ObjTextInfo != null) {

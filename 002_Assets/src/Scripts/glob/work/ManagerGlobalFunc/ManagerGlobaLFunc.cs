@@ -424,7 +424,7 @@ public class ManagerGlobaLFunc
 
     GameObject ObjHogBg, ObjInventoryBg, ObjMinigameBg, ObjCommonInterfBg;
     float HogTableHeight, InventoryHeight, MinigameHeight, CommonInterfHeight;
-    bool bHogVisible = true, bInventoryVisible = true, bCommonInterfVisible = true;
+    bool bHogVisible = true, bInventoryVisible = true, bMinigameVisible = true, bCommonInterfVisible = true;
 
     public void InitSettingHog()
     {
@@ -434,8 +434,8 @@ public class ManagerGlobaLFunc
     public void InitSettingMinigame()
     {
         ObjMinigameBg = Object.FindObjectOfType<MinigameBgClass>().gameObject;
-        // the table waits below its place until a minigame slides it in (StartSwimming(true))
-        ObjMinigameBg.transform.position -= new Vector3(0f, GetMaximumMinigameHeight(), 0f);
+        // the table slides out of sight from the next frame on, once the dial on it has taken its places (Awake, Start)
+        SwimMinigameInOutVisibleZone(false);
     }
 
     public void InitSettingInventory()
@@ -512,6 +512,11 @@ public class ManagerGlobaLFunc
     public void SwimInventoryInOutVisibleZone(bool toVisible)
     {
         SwimPanel(ObjInventoryBg, ListBufInventoryObjs, ref bInventoryVisible, toVisible);
+    }
+
+    public void SwimMinigameInOutVisibleZone(bool toVisible)
+    {
+        SwimPanel(ObjMinigameBg, ListBufMinigameObjs, ref bMinigameVisible, toVisible);
     }
 
     public void SwimCommonInterfInOutVisibleZone(bool toVisible)
