@@ -110,6 +110,7 @@ public class HogTests
     }
 
     // I1, long list: only two names show; a found one gives its place to the next; an unknown name shifts no text.
+    // Shadows: an item whose silhouette is not shown yet, or not on the list, is not taken; all found ends the search.
     [Fact]
     public void LongListGivesAFoundNamesPlaceToTheNextOne()
     {
@@ -125,6 +126,21 @@ public class HogTests
         Assert.Contains("chasy (-1.4, 1.5, 50)", Shown("chasy"));
         Assert.Contains("chasyOnHogTable (-2.26, -2.69, 16) text=\"Watch\"", Shown("chasyOnHogTable"));
         Assert.Null(Find("brasletOnHogTable"));
+
+        ToHogScene();
+        var hog = OpenSearch(EnHogType.shadow, Singles, 3);
+        Run("click chasy");
+        Run("click svecha");
+        Run("wait 1.5");
+        Assert.Contains("chasy (-1.4, 1.5, 50)", Shown("chasy"));
+        Assert.Contains("svecha (-0.2, 0.9, 50)", Shown("svecha"));
+        foreach (var name in Singles.Split(' '))
+        {
+            Run("click " + name);
+            Run("wait 1.5");
+        }
+        Assert.Null(hog.GetNotFoundedHogObjs());
+        Assert.Null(Find("chasy_shadow"));
     }
 
     // I2: in a search by shadows, the gate over the first ones shakes without a key, sends a wrong key back and slides

@@ -80,7 +80,7 @@ public class MapDiaryTests
     }
 
     // N2: an unknown plan leaves the mouse free; plan 1 opens over the tinted fade with its close button and blends in;
-    // the button closes it and frees the mouse.
+    // the button closes it and frees the mouse; opened again without blending, it shows at full alpha.
     [Fact]
     public void MiniPlanOpensAndItsCloseButtonClosesIt()
     {
@@ -102,6 +102,10 @@ public class MapDiaryTests
         Assert.False(ControlMouseEvents.isFullLocking() || ManagerGlobaLFunc.PMiniplanCamera.enabled);
         Assert.Null(GameObject.Find("mp1_frame"));
         Assert.True(ManagerGlobaLFunc.CanOpenInterface(En_maskInterface.miniplan));
+
+        ManagerMiniPlan.OpenMiniplan(1, false, false);
+        Run("wait 1");
+        Assert.Contains("mp1_frame (0, 0.5, 30) sprite=mp1_frame\n", PlayerHost.Show("mp1_frame"));
     }
 
     // N2: a scene change asked for while a plan is open waits until a click outside its frame closes it.

@@ -111,7 +111,7 @@ public class StartTests
         Assert.Contains("text=\"" + xml_processing.GetXmlAttrValue(0) + " Olga\"", PlayerHost.Show("HelloText"));
     }
 
-    // S3: closing move, load, opening move and fade, then the mouse is free and the scene hears of it; S6 in the new scene.
+    // S3: closing move, load, opening move and fade (on screen), then the mouse is free and the scene hears of it; S6 in the new scene.
     [Fact]
     public void SceneChangeClosesLoadsOpensAndUnlocks()
     {
@@ -126,11 +126,11 @@ public class StartTests
         ManagerGlobaLFunc.OnEndOpeningAndFadeOutSceneHandler = () => opened = true;
         Assert.True(oldCamera == null);
         Assert.Contains("F_start_show_opening", Camera.main.GetComponent<Animator>().TriggersSet);
-        Assert.True(ManagerGlobaLFunc.ObjFadeSp.activeSelf && ControlMouseEvents.isFullLocking());
+        Assert.True(PlayerHost.Screen().Any(l => l.StartsWith("FadeSprite")) && ControlMouseEvents.isFullLocking());
 
         PlayerHost.Run("wait 0.6");
         Assert.True(opened);
-        Assert.False(ManagerGlobaLFunc.ObjFadeSp.activeSelf || ControlMouseEvents.isFullLocking());
+        Assert.False(PlayerHost.Screen().Any(l => l.StartsWith("FadeSprite")) || ControlMouseEvents.isFullLocking());
         Assert.Equal("main_menu", ManagerGlobaLFunc.scenePrevName);
 
         ControlMouseEvents.LockMouseEvent(ControlMouseEvents.En_typeLockMouse.full);

@@ -25,7 +25,7 @@ public static class persist
         SceneParts.Camera("MenuCamera", 6, SceneParts.Layers("MenuOpt")).gameObject.AddComponent<menu_camera>();
         SceneParts.Camera("TextureCamera", -1, SceneParts.Layers("RendTexture_camera")).gameObject.AddComponent<texture_camera>(); // renders the submenus
 
-        // the fade over the scene on a scene change (Default layer) and under a miniplan (Fade layer)
+        // the fade over the scene on a scene change and under a miniplan (on the Fade layer while shown)
         var fade = SceneParts.Sprite("FadeSprite", "Images/Common/fade_black", new Vector3(0f, 0f, 1f));
         SceneParts.Animator(fade, "Animations/Fade/FadeSprite");
         fade.AddComponent<glob_fade_sprite>();

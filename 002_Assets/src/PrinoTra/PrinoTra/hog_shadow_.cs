@@ -254,6 +254,20 @@ public class hog_shadow : HogImplementationClass
         return ReNewTextObj;
     }
 
+    // объект в списке, среди видимых теней и не под закрытыми шторками
+    public override bool IsAssociatedObjectOnHogTable(GameObject gClickObj)
+    {
+        predicClickObj = gClickObj;
+        int findedIndex = ListClickHogObj.FindIndex(predicateFindClickIndex);
+        if (findedIndex < 0 || findedIndex >= visibleMaxCount)
+            return false;
+        Vector3 textPosV3 = ListTextHogObj[findedIndex].transform.position;
+        textPosV3.z = ManagerHog.PGate1Close.transform.position.z;
+        return !(ManagerHog.PGate1Close.activeSelf && ManagerHog.spRendGate1.bounds.Contains(textPosV3))
+            && !(ManagerHog.PGate2Close.activeSelf && ManagerHog.spRendGate2.bounds.Contains(textPosV3))
+            && !(ManagerHog.PGate3Close.activeSelf && ManagerHog.spRendGate3.bounds.Contains(textPosV3));
+    }
+
     public override List<GameObject> GetNotFoundedHogObjs()
     {
         List<GameObject> listRet = null;

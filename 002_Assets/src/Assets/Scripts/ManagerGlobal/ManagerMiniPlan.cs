@@ -169,6 +169,7 @@ public static class ManagerMiniPlan {
          else
          {
             process_opening++;  
+            SetAlphaActiveMp( 1.0f );
          }
          
 

@@ -99,6 +99,8 @@ public class ManagerGlobaLFunc
         {
             SetFadeRGB(0f, 0f, 0f);
             ObjFadeSp.SetActive(true);
+            PFadeCamera.enabled = true;
+            ObjFadeSp.layer = LayerMask.NameToLayer("Fade");
             ObjFadeSp.GetComponent<Animator>().SetTrigger("F_start_fade_out");
         }
         LoadSceneNow(sceneName);
