@@ -89,20 +89,6 @@ public class DialogTests
         Assert.Equal(new[] { "phraze dlg_intro_01", "phraze dlg_intro_02", "phraze dlg_intro_03" }, scene.heard);
     }
 
-    // C1, common.md S6: a dialog without a portrait closes too, even the first one and one whose tag the texts lack.
-    [Fact]
-    public void DialogWithoutPortraitCloses()
-    {
-        StartInMainMenu();
-        ManagerDialog.OpenDialog("no_such_dialog");
-        PlayerHost.Run("wait 1");
-        Assert.Null(Portrait());
-        PlayerHost.Run("click bg_dialog_frame");
-        PlayerHost.Run("wait 1");
-        Assert.False(ManagerGlobaLFunc.IsInterfaceOpened(En_maskInterface.dialog) || ManagerDialog.F_closing);
-        Assert.Null(GameObject.Find("bg_dialog_frame"));
-    }
-
     // common.md S12: a word wider than a line gets a line of its own instead of an endless loop.
     [Fact]
     public void WordWiderThanALineTakesALineOfItsOwn()

@@ -268,10 +268,10 @@ public class HogTests
         Assert.Empty(ManagerGlobaLFunc.PStrCurThrowScenes.ListInvObjSave);
     }
 
-    // I5: a "+" over the flash drive's slot; a click on the flash drive opens its own detail plan, a click beside it closes it; taken
+    // I5: a "+" over the flash drive's slot; a click on the flash drive opens the detail plan the game names (the scorpion's), a click beside it closes it; taken
     // out of the inventory, the flash drive leaves its slot (and its "+") to the next item.
     [Fact]
-    public void PlusMarkerOpensTheItemsOwnDetailPlan()
+    public void PlusMarkerOpensTheDetailPlan()
     {
         ToHogScene();
         ShowInventory();
@@ -284,13 +284,13 @@ public class HogTests
         Run("click fleshka_inv");
         Run("wait 1");
         Assert.True(InventoryGlobFuncClass.F_DetailPlanOpened);
-        Assert.Contains("invmp1_fleshka_inv (0, 0.5, 14) sprite=invmp1_fleshka_inv", Shown("invmp1_fleshka_inv"));
-        Assert.Contains("sprite=invmp1_fleshka_inv_fon", Shown("invmp1_fleshka_inv_fon"));
+        Assert.Contains("invmp1_skorpion3 (0, 0.5, 14) sprite=invmp1_skorpion3", Shown("invmp1_skorpion3"));
+        Assert.Contains("sprite=invmp1_skorpion_fon", Shown("invmp1_skorpion_fon"));
 
         ClickAt(5.5f, 3f);
         Run("wait 0.5");
         Assert.False(InventoryGlobFuncClass.F_DetailPlanOpened);
-        Assert.Null(Find("invmp1_fleshka_inv"));
+        Assert.Null(Find("invmp1_skorpion3"));
         Run("click part_shkatulka_inv");
         Assert.Equal(Find("part_shkatulka_inv"), ManagerCursor.AttachedObjToCursor);
         Run("rclick");

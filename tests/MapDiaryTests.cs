@@ -79,16 +79,12 @@ public class MapDiaryTests
         Assert.DoesNotContain("is under", Run("click Btn_map_inv"));
     }
 
-    // N2: an unknown plan leaves the mouse free; plan 1 opens over the tinted fade with its close button and blends in;
+    // N2: plan 1 opens over the tinted fade with its close button and blends in;
     // the button closes it and frees the mouse; opened again without blending, it shows at full alpha.
     [Fact]
     public void MiniPlanOpensAndItsCloseButtonClosesIt()
     {
         ToHogScene();
-        ManagerMiniPlan.OpenMiniplan(7, true, true);
-        Assert.False(ControlMouseEvents.isFullLocking());
-        Assert.Equal(-1, ManagerMiniPlan.GetOpenedMiniplanNumber());
-
         ManagerMiniPlan.OpenMiniplan(1, true, true);
         Run("wait 1");
         Assert.False(ManagerMiniPlan.bOpening || ControlMouseEvents.isFullLocking());

@@ -426,8 +426,7 @@ public class hog_classic : HogImplementationClass
         {
             for (int j = i + 1; j < ListTextHogObj.Count; j++)
             {
-                if (ListTextHogObj[i].GetComponent<Collider2D>() != null && ListTextHogObj[j].GetComponent<Collider2D>() != null) // the texts get theirs in Start
-                    Physics2D.IgnoreCollision(ListTextHogObj[i].GetComponent<Collider2D>(), ListTextHogObj[j].GetComponent<Collider2D>());
+                Physics2D.IgnoreCollision(ListTextHogObj[i].GetComponent<Collider2D>(), ListTextHogObj[j].GetComponent<Collider2D>());
             }
         }
 

@@ -40,6 +40,7 @@ public static class persist
         var descTemplate = SceneParts.Text("Text3dDescTemplate", "", new Vector3(0f, 20f, 30f), "Interface").GetComponent<TextMesh>();
         (descTemplate.characterSize, descTemplate.anchor) = (0.1f, TextAnchor.MiddleCenter); // its clones (HOG names, item counters) turn their renderer on
         descTemplate.GetComponent<MeshRenderer>().enabled = false;
+        descTemplate.gameObject.AddComponent<BoxCollider2D>().enabled = false; // the HOG names' that OpenHog pairs off (they hit with the one added in Start; off, a counter's leaves its item clickable)
         var sound = new GameObject("SoundControl");
         for (int i = 0; i < ManagerSound.DEF_Max_Count_Sound_Channels; i++) sound.AddComponent<AudioSource>();
         var soundCtrl = sound.AddComponent<sound_play_ctrl>();

@@ -2,7 +2,7 @@
 // Player's `call` makes its calls). The camera; the picture; the hidden items of the hogs XML, each clicked and flying to
 // the table itself (standart_click_item and standart_hog_item on one object); the silhouettes of the six single items for
 // a search by shadows; the HOG's particle; the three gate keys and the box, active objects a scene script hands to the cursor or blinks;
-// the lens the scene gives to the inventory, the flash drive's detail plan (on Interface); the rest on Add_Main. Art is blank placeholders.
+// the lens the scene gives to the inventory, the scorpion's detail plan (on Interface); the rest on Add_Main. Art is blank placeholders.
 using UnityEngine;
 
 public static class scene01hog
@@ -33,8 +33,8 @@ public static class scene01hog
         Pic("shkatulka", 120, 100, 4f, -1f, 60f).AddComponent<BoxCollider2D>();
         Pic("linza_inv", 60, 60, 5f, 2.5f, 45f).GetComponent<SpriteRenderer>().sprite = Resources.Load("Images/InventoryItems/inv_linza", typeof(Sprite)) as Sprite;
 
-        // the flash drive's detail plan (opened from its "+" in the inventory): its background and drawing over bg_DetailPlus_plan
-        foreach (var (name, w, h, z) in new[] { ("invmp1_fleshka_inv_fon", 600, 400, 14.5f), ("invmp1_fleshka_inv", 300, 200, 14f) })
+        // the scorpion's detail plan (UserDefinedClass.GetObjsForOpenDetailPlanInv's answer for an item's "+"): its background and drawing over bg_DetailPlus_plan
+        foreach (var (name, w, h, z) in new[] { ("invmp1_skorpion_fon", 600, 400, 14.5f), ("invmp1_skorpion3", 300, 200, 14f) })
         {
             var part = Pic(name, w, h, 0f, 0.5f, z, "Interface");
             part.tag = "Tag_plus_plan";

@@ -37,7 +37,7 @@ public class dialog_frame_class : MonoBehaviour
                 color.a = 1.0f - koef;
                 colorT.a = color.a;
                 this.gameObject.GetComponent<SpriteRenderer>().color = color;
-                if (ManagerDialog.PDialogPictPersonObj != null) ManagerDialog.PDialogPictPersonObj.GetComponent<SpriteRenderer>().color = color;
+                ManagerDialog.PDialogPictPersonObj.GetComponent<SpriteRenderer>().color = color;
                 foreach (GameObject item in ManagerDialog.ListTextDlgStrings)
                 {
                     item.GetComponent<TextMesh>().color = colorT;

@@ -65,7 +65,7 @@ public static class ManagerMiniPlan {
    //-------------------------------------------------------------------------
    public static void OpenMiniplan( int mpNum, bool b_moving_other_cam, bool b_blend_objs )
    {
-      if( ManagerGlobaLFunc.CanOpenInterface( En_maskInterface.miniplan ) == false || mpNum < 1 || mpNum > ListBufMpObjs.Count )
+      if( ManagerGlobaLFunc.CanOpenInterface( En_maskInterface.miniplan ) == false )
       {
          return;
       }

@@ -423,7 +423,7 @@ public static class UserDefinedClass
     /// <returns></returns>
     public static string GetObjsForOpenDetailPlanInv(string nameObj)
     {
-        return "invmp1_" + nameObj + "_fon invmp1_" + nameObj; // the plan's background and the item's drawing
+        return "invmp1_skorpion_fon invmp1_skorpion3";
     }
 
     /// <summary>
