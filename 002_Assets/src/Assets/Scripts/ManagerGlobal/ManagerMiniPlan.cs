@@ -28,9 +28,9 @@ public static class ManagerMiniPlan {
          string tag = "Tag_mp" + i.ToString();
 
          var objs = GameObject.FindGameObjectsWithTag( tag );
+         ListBufMpObjs.Add( new List<GameObject>( objs ) );
          if( objs.Length != 0 )
          {   
-            ListBufMpObjs.Add( new List<GameObject>( objs ) );
             foreach( var obj2 in objs )
             {
                obj2.SetActive( false );
@@ -185,6 +185,13 @@ public static class ManagerMiniPlan {
          ManagerGlobaLFunc.ObjFadeSp.GetComponent<Animator>().SetTrigger( "F_start_fade_in_mp" );
 
       }//---if mpNum
+      else
+      {
+         ControlMouseEvents.UnLockMouseEvent( ControlMouseEvents.En_typeLockMouse.full );
+         bOpening = false;
+         CurNumMp = -1;
+         ManagerGlobaLFunc.SetMaskOpenedInterface( false, En_maskInterface.miniplan );
+      }
    
 
 
