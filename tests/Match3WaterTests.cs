@@ -160,6 +160,19 @@ public class Match3WaterTests
         Assert.Equal(1, ManagerGlobaLFunc.PStrCurThrowScenes.level);
     }
 
+    // G5 in timed mode: a level won without the medal is recorded in the timed records, from their own best, not the normal one.
+    [Fact]
+    public void ATimedWinIsRecordedFromTheTimedBest()
+    {
+        var c = Level(1, 1);
+        var progress = UserDefinedClass.PStrSave_scene_main_menu;
+        progress.AchievStates[0] = 3;
+        c.sub_level = c.max_sub_level;
+        Array.Fill(c.Buf_plitka_tuman, 1); // the water on the window's trigger line
+        c.sc01_control_comlete();
+        Assert.Equal((3, 2), (progress.AchievStates[0], progress.AchievStatesTimer[0]));
+    }
+
     // G6: while the level's opening keeps the board locked the help button does nothing; then it opens the rules (the chain
     // style's rows from minigame_help) and their close button puts them away; the reset button asks "Restart the level?":
     // no leaves the board as it is, yes starts level 1 anew on a new board. (The menu button's options: OptionsTests.)

@@ -68,7 +68,7 @@ public partial class sc01_control_class : sceneTemplateClass
 				}
 				else if ( 
 					(i % max_x <= (local_min_x + screen_size_x - 3)) && 					//Позиция подходит для гиперкуба из 5 фишек. Четыре правые
-					(i < (local_min_x + max_x * (local_max_y - 4))) &&			//Занятие подходит
+					(i < (local_min_x + max_x * (local_max_y - 3))) &&			//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x)] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x) + 1] % 10) &&
@@ -92,7 +92,7 @@ public partial class sc01_control_class : sceneTemplateClass
 				}
 				else if ( 
 					(i % max_x >= local_min_x + 2) && 					//Позиция подходит для гиперкуба из 5 фишек. Четыре левых
-					(i < local_min_x + max_x * (local_max_y - 4)) &&				//Занятие подходит
+					(i < local_min_x + max_x * (local_max_y - 3)) &&				//Занятие подходит
 					(Buf_Index[i] % 10 == Buf_Index[i + max_x] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x)] % 10) &&
 					(Buf_Index[i] % 10 == Buf_Index[i + 2 * (max_x) - 1] % 10) &&
