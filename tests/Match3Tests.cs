@@ -215,6 +215,20 @@ public class Match3Tests
         AssertSettled(c);
     }
 
+    // G2: a chain of 11's dynamite breaks a wall of three layers in its reach at once.
+    [Fact]
+    public void DynamiteBreaksAThreeLayerWallAtOnce()
+    {
+        var c = Level(1, 0);
+        var chain = Enumerable.Range(4, 8).Select(x => 2 * c.max_x + x).Concat(new[] { 3 * c.max_x + 10, 3 * c.max_x + 9, 4 * c.max_x + 8 }).ToArray();
+        int wall = 4 * c.max_x + 9;
+        Lay(c, Orange, chain);
+        Lay(c, 62, wall);
+        Chain(c, chain);
+        PlayerHost.Run("frames 5");
+        Assert.Equal(0, c.Buf_Index[wall]);
+    }
+
     // G3: swap mode on level 1: a drag that lines up three of a colour clears them (their tiles lose a layer) and cascades settle.
     [Fact]
     public void G3_ASwapThatLinesUpThreeClearsThem()

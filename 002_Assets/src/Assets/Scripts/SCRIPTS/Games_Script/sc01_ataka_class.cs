@@ -1436,7 +1436,7 @@ public class sc01_ataka_class : MonoBehaviour
 			this.Pcntr.Buf_Index[number] = 60;
 			this.Pcntr.mas_fishka[number].GetComponent<SpriteRenderer>().sprite = this.Pcntr.mas_sprite[this.Pcntr.Buf_Index[number]];
 		}
-		else if (f_vzryv == 2)
+		else
 		{
 			this.Pcntr.Buf_Index[number] = 0;
 			this.Pcntr.mas_fishka[number].GetComponent<element_vibration_class>().StopVibration();
@@ -1472,7 +1472,7 @@ public class sc01_ataka_class : MonoBehaviour
 			this.Pcntr.Buf_Index[number] = 61;
 			this.Pcntr.mas_fishka[number].GetComponent<SpriteRenderer>().sprite = this.Pcntr.mas_sprite[this.Pcntr.Buf_Index[number]];
 		}
-		else if (f_vzryv == 2)
+		else
 		{
 			this.Pcntr.Buf_Index[number] = 0;
 			this.Pcntr.mas_fishka[number].GetComponent<element_vibration_class>().StopVibration();
