@@ -87,6 +87,14 @@ public class DialogTests
         Assert.False(ManagerGlobaLFunc.IsInterfaceOpened(En_maskInterface.dialog) || ManagerDialog.F_closing || voice.isPlaying);
         Assert.True(MouseFree());
         Assert.Equal(new[] { "phraze dlg_intro_01", "phraze dlg_intro_02", "phraze dlg_intro_03" }, scene.heard);
+
+        // closed by the scene part way, a dialog leaves the next one its own voice
+        ManagerDialog.OpenDialog("dlg_intro_01", true);
+        PlayerHost.Run("wait 1");
+        ManagerDialog.CloseDialog();
+        PlayerHost.Run("wait 1");
+        ManagerDialog.OpenDialog("dlg_intro_03", true);
+        Assert.Equal("dlg_intro_03", voice.clip.name);
     }
 
     // common.md S12: a word wider than a line gets a line of its own instead of an endless loop.

@@ -147,6 +147,7 @@ public static class ManagerDialog
         if (ManagerGlobaLFunc.CanOpenInterface(En_maskInterface.dialog))
         {
             ManagerGlobaLFunc.SetMaskOpenedInterface(true, En_maskInterface.dialog);
+			cur_dialog_phraze=tagNameDlg;
 			b_voice_exist_int=b_voice_exist;
 			if(b_voice_exist)
 			{
