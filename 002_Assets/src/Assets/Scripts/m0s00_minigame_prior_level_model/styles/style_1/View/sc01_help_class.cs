@@ -150,7 +150,7 @@ public class sc01_help_class : MonoBehaviour
 
                         tmp_m.text = firstStepinRow;
 
-                        if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg)
+                        if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg || String.IsNullOrEmpty(secondStepinRow))
                         {
                             j++;
                             secondStepinRow = firstStepinRow;
@@ -216,7 +216,7 @@ public class sc01_help_class : MonoBehaviour
 
                         tmp_m.text = firstStepinRow;
 
-                        if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg)
+                        if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg || String.IsNullOrEmpty(secondStepinRow))
                         {
                             j++;
                             secondStepinRow = firstStepinRow;
@@ -284,7 +284,7 @@ public class sc01_help_class : MonoBehaviour
 
                             tmp_m.text = firstStepinRow;
 
-                            if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg)
+                            if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg || String.IsNullOrEmpty(secondStepinRow))
                             {
                                 j++;
                                 secondStepinRow = firstStepinRow;
@@ -349,7 +349,7 @@ public class sc01_help_class : MonoBehaviour
 
                             tmp_m.text = firstStepinRow;
 
-                            if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg)
+                            if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg || String.IsNullOrEmpty(secondStepinRow))
                             {
                                 j++;
                                 secondStepinRow = firstStepinRow;
@@ -423,7 +423,7 @@ public class sc01_help_class : MonoBehaviour
 
                         tmp_m.text = firstStepinRow;
 
-                        if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg)
+                        if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg || String.IsNullOrEmpty(secondStepinRow))
                         {
                             j++;
                             secondStepinRow = firstStepinRow;
@@ -491,7 +491,7 @@ public class sc01_help_class : MonoBehaviour
 
                             tmp_m.text = firstStepinRow;
 
-                            if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg)
+                            if (tmp_m_r.bounds.size.x < maxSizeHelpTextMg || String.IsNullOrEmpty(secondStepinRow))
                             {
                                 j++;
                                 secondStepinRow = firstStepinRow;
