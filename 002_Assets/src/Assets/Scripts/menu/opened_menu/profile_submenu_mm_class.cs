@@ -451,6 +451,11 @@ public class btn_new_mm_profile : MonoBehaviour, I3dScaleInitParam {
 
 	private GameObject TextObj = null;
 
+	void Awake () {
+		PBtnDeleteProfile = GameObject.Find("btn_delete_mm_profile").
+				GetComponent<btn_delete_mm_profile>();
+	} //
+
 	// Use this for initialization
 	void Start () {
 		PBtnImgChBehav = gameObject.GetComponent<buttonfont_chang_img_behav>();
@@ -496,8 +501,6 @@ public class btn_new_mm_profile : MonoBehaviour, I3dScaleInitParam {
 
 		EnterDlgScript_comp = GameObject.Find("EmptyPlayerNameEnter").
 				GetComponent<gui_enter_player_name>();
-		PBtnDeleteProfile = GameObject.Find("btn_delete_mm_profile").
-				GetComponent<btn_delete_mm_profile>();
 
 		TextObj = PBtnImgChBehav.GetTitleTextObj ();
 		if (TextObj != null) {
