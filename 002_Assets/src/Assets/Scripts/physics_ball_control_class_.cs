@@ -152,7 +152,7 @@ public class physics_ball_control_class : MonoBehaviour
                 break;
             case En_state_ball.wait_end_explos:
                 // ждем конца взрыва и уничтожаем объект
-                if (PartSystemExplosion.isPlaying == false)
+                if ((PartSystemExplosion == null) || (PartSystemExplosion.isPlaying == false))
                 {
                     Destroy(this.gameObject);
                 }
