@@ -496,7 +496,7 @@ public partial class sc01_control_class:sceneTemplateClass {
 			}
 		}else if(strelka_type==4){
 			part_direction=new Vector3(-1,0,0);
-			bound_min=strelka_place/max_x*max_x;
+			bound_min=strelka_place/max_x*max_x+ local_min_x;
 			f_vsegda_stena=0;
 
 			index_end=index_begin;
