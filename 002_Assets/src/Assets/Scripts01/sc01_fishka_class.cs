@@ -791,7 +791,7 @@ public class sc01_fishka_class : MonoBehaviour {
 				flag = 0;
 			}
 
-			if ((direction == 3) && (number_fishka > Pcntr.local_max_y * Pcntr.max_x))
+			if ((direction == 3) && (number_fishka >= Pcntr.local_max_y * Pcntr.max_x))
 			{
 				flag = 0;
 			}
