@@ -27,6 +27,7 @@ namespace UnityEngine
 		public static RenderTexture active { get; set; }
 
 		public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { this.width = width; this.height = height; }
+		public void Release() { }
 	}
 
 	public class Sprite : Object

@@ -575,6 +575,8 @@ else if(pRenderParameters.openType== En_opening_type.horiz_bands)//если ро
 //---закрываем временные рендерные камера и текстуру
   RenderTexture  .active=null;
   PTextureCamera.targetTexture=null;
+  BuffTex.Release();
+  UnityEngine.Object.Destroy(BuffTex);
   PTextureCamera.gameObject.SetActive(false);//деактивируем рендерную камеру
   PNextForOpenRendParam=null;
  }
@@ -635,6 +637,11 @@ public static void  CloseRenderMenu()
    Texture2D PrTex=new Texture2D(width_pix_rend, height_pix_rend, TextureFormat.ARGB32, false);
    PrTex.ReadPixels(new Rect(0,0,width_pix_rend,height_pix_rend),0,0);
    PrTex.Apply();
+   RenderTexture.active=null;
+   PTextureCamera.targetTexture=null;
+   PTextureCamera.gameObject.SetActive(false);//деактивируем рендерную камеру
+   BuffTex.Release();
+   UnityEngine.Object.Destroy(BuffTex);
 //--создаём игровой объект в котором содержится скриншот всего экрана(задистрибьюция из списковой обработки)
    ScrShotMenuObj=new GameObject();
 //меняем имя объекта на уникальное для обращения к объектам из скриптов
