@@ -453,7 +453,7 @@ public partial class sc01_control_class : sceneTemplateClass
                 else if (Buf_stena_1[i + 1] == 0 && Buf_stena_2[i+1] == 0 && Buf_stena_3[i+1] == 0) r = 1;
                 if (i < max_x) u = 1;
                 else if (Buf_stena_1[i - max_x] == 0 && Buf_stena_2[i - max_x] == 0 && Buf_stena_3[i - max_x] == 0) u = 1;
-                if (i > (total - max_x)) d = 1;
+                if (i >= (total - max_x)) d = 1;
                 else if (Buf_stena_1[i + max_x] == 0 && Buf_stena_2[i + max_x] == 0 && Buf_stena_3[i + max_x] == 0) d = 1;
 
                 sc01_set_plitka_sprite(mas_plitka[i], l, r, u, d, 1);
@@ -472,7 +472,7 @@ public partial class sc01_control_class : sceneTemplateClass
                 else if (Buf_stena_2[i + 1] == 0 && Buf_stena_3[i + 1] == 0) r = 1;
                 if (i < max_x) u = 1;
                 else if (Buf_stena_2[i - max_x] == 0 && Buf_stena_3[i - max_x] == 0) u = 1;
-                if (i > (total - max_x)) d = 1;
+                if (i >= (total - max_x)) d = 1;
                 else if (Buf_stena_2[i + max_x] == 0 && Buf_stena_3[i + max_x] == 0) d = 1;
 
                 sc01_set_plitka_sprite(mas_plitka[i], l, r, u, d, 2);
@@ -491,7 +491,7 @@ public partial class sc01_control_class : sceneTemplateClass
                 else if (Buf_stena_3[i + 1] == 0) r = 1;
                 if (i < max_x) u = 1;
                 else if (Buf_stena_3[i - max_x] == 0) u = 1;
-                if (i > (total - max_x)) d = 1;
+                if (i >= (total - max_x)) d = 1;
                 else if (Buf_stena_3[i + max_x] == 0) d = 1;
 
                 sc01_set_plitka_sprite(mas_plitka[i], l, r , u, d, 3);
@@ -728,7 +728,7 @@ public partial class sc01_control_class : sceneTemplateClass
                 else if (Buf_Index[i + 1] != 92 ) r = 1;
                 if (i < max_x) u = 1;
                 else if (Buf_Index[i - max_x] != 92) u = 1;
-                if (i > (total - max_x)) d = 1;
+                if (i >= (total - max_x)) d = 1;
                 else if (Buf_Index[i + max_x] != 92) d = 1;
 
                 sc01_set_bordur_sprite(mas_fishka[i], l, r, u, d);
