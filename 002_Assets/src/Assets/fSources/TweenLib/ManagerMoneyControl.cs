@@ -149,6 +149,7 @@ public static class ManagerMoneyControl
 			CurrentSourceToObj = ToObj;
 			CurrentSourceToTextMesh = ToObj.GetComponent<TextMesh>();
 			ValueMoneyVisibleTo = int.Parse(CurrentSourceToTextMesh.text);
+			typeMoneyTo = En_SourceMoneyFlow.null_source;
         }
 		else if(toType == En_SourceMoneyFlow.total)
 		{	CurrentSourceToObj = PMoneyFieldTotalObj;
@@ -239,6 +240,12 @@ public static class ManagerMoneyControl
             {
                 bCallEvent = true;
             }
+        }
+        else if (typeMoneyFrom == En_SourceMoneyFlow.null_source)
+        {
+            bCallEvent = true;
+
+            ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.full, null);
         }
 		
 		IScaleFieldValue    scal_val;			
