@@ -314,7 +314,8 @@ public class ui_enter_player_name : MonoBehaviour
 		}
 		
 		b_enter_name_is_open = false;
-		this.gameObject.SetActive(false);		
+		if (!MainMenuGlobClass.F_need_create_new_player)
+			this.gameObject.SetActive(false);		
 	}
 	///////////////////////////////////////////////////////////////////////////////
 	public bool IsOpen()
@@ -325,6 +326,7 @@ public class ui_enter_player_name : MonoBehaviour
 	IEnumerator OpenProfileMenuOnStart()
 	{
 		yield return new WaitForEndOfFrame();
+		this.gameObject.SetActive(false);
 		MainMenuGlobClass.PrepareForOpenSubMenu(MainMenuGlobClass.En_typeSubMenu.profile);
 	}
 	///////////////////////////////////////////////////////////////////////////////
@@ -350,6 +352,10 @@ public class ui_enter_player_name : MonoBehaviour
 		{
 			c_TitleBg = xml_processing.GetXmlAttrValue(0);
 		}		
+		Ptext_already_exist.text = c_NameExist;
+		Ptext_title_enter_name.text = c_TitleBg;
+		textBtnOk.text = c_OkBtn;
+		textBtnCancel.text = c_CancelBtn;
 	}
 	///////////////////////////////////////////////////////////////////////////////
 	public void OpenEnterNameDialog()
