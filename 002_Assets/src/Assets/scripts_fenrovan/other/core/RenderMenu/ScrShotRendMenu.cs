@@ -110,6 +110,7 @@ public class ScrShotRendMenuClass : MonoBehaviour
             {
                 CurPos_v3.x = targetXpos;
                 transform.position = CurPos_v3;
+                b_opening_horiz_bands = false;
                 ManagerRenderMenuClass.CallOnEndMoveHorizBand();
             }
         }
