@@ -55,7 +55,7 @@ public class bg_diary_class : MonoBehaviour
 			go.SetActive(false);
 		}
 		ManagerDiary.DisableAllTextString();
-		ManagerDiary.ListVisibleOpenedObjects.RemoveRange(0, ManagerDiary.ListVisibleOpenedObjects.Count - 1);
+		ManagerDiary.ListVisibleOpenedObjects.RemoveRange(0, ManagerDiary.ListVisibleOpenedObjects.Count);
 
 		ManagerGlobaLFunc.PDiaryCamera.enabled = false;
 
