@@ -178,7 +178,7 @@ public partial class sc01_control_class : sceneTemplateClass {
 				while(Buf_Index[Buf_ident[l]] >= 10)
 				{	
 					l++;
-					Index_Place_Bomb[num_index_bomb] = Buf_ident[l];
+					Index_Place_Bomb[num_index_bomb - 1] = Buf_ident[l];
 					
 				}
 			}
