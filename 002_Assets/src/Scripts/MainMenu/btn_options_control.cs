@@ -34,6 +34,9 @@ public class btn_options_control : MonoBehaviour
 		else Pbtn_music_mute = null;
 
 		TempObj = GameObject.Find("ambient_mute_mm_opt");
+		if(TempObj != null)
+		Pbtn_ambient_mute = TempObj.GetComponent<btn_ambient_mute>();
+		else Pbtn_ambient_mute = null;
 
 		TempObj = GameObject.Find("fullscreen_control_mm_opt");
 		if(TempObj != null)
@@ -45,7 +48,7 @@ public class btn_options_control : MonoBehaviour
 		Pbtn_distortion_contol = TempObj.GetComponent<btn_distortion_contol>();
 		else Pbtn_distortion_contol = null;
 
-		if(Pbtn_sound_mute == null || Pbtn_music_mute == null || Pbtn_fullscreen_contol == null
+		if(Pbtn_sound_mute == null || Pbtn_music_mute == null || Pbtn_ambient_mute == null || Pbtn_fullscreen_contol == null
 			|| Pbtn_distortion_contol == null)
 		{
 			foreach(GameObject OptionsObj in MainMenuGlobClass.ListOptions)
