@@ -140,8 +140,8 @@ public static class ManagerVideo
             GameObject[] ArrayObj_1 = de.Value;
             if (ArrayObj_1 != null)
             {
-                MovieTexture MovieRawImage_mp = (MovieTexture)ArrayObj_1[1].GetComponent<UnityEngine.UI.RawImage>().texture;
-                MovieRawImage_mp.Stop();
+                var RawImage_mp = ArrayObj_1[1].GetComponent<UnityEngine.UI.RawImage>();
+                if (RawImage_mp != null) ((MovieTexture)RawImage_mp.texture).Stop();
                 UnityEngine.Object.Destroy(ArrayObj_1[1]);
                 UnityEngine.Object.Destroy(ArrayObj_1[0]);
             }
@@ -337,8 +337,8 @@ public static class ManagerVideo
                 {
                     var ObjVideoPlane = ArrayObj_1[0];
                     var ObjLightVPlane = ArrayObj_1[1];
-                    MovieTexture MovieText = (MovieTexture)ObjVideoPlane.GetComponent<Renderer>().material.mainTexture;
-                    MovieText.Stop();
+                    var RendVideoPlane = ObjVideoPlane.GetComponent<Renderer>();
+                    if (RendVideoPlane != null) ((MovieTexture)RendVideoPlane.material.mainTexture).Stop();
                     UnityEngine.Object.Destroy(ObjVideoPlane);
                     UnityEngine.Object.Destroy(ObjLightVPlane);
                 }
