@@ -41,7 +41,7 @@ public class ManagerGlobaLFunc
     public string sceneNextName;
     public static bool bStartCameraOpenEffect;
     public static int chain_open_scene_cam_plus_fade;
-    public static List<Camera> ListCamerasMovingOnExitScene;
+    public static List<Camera> ListCamerasMovingOnExitScene = new List<Camera>();
     static bool bDoubleAskedOnExit;
     static _TOnEndAskDoubleOrDoubleGame ExitHeldByDouble;
 
