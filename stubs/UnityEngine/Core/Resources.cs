@@ -31,6 +31,10 @@ namespace UnityEngine
             return file == null ? null : loaded[key] = Make(file, systemTypeInstance);
         }
 
+        // every asset of the type under the folder at path, subfolders included
+        public static Object[] LoadAll(string path, Type systemTypeInstance) =>
+            Index().Keys.Where(k => k.StartsWith(path.TrimEnd('/') + "/", StringComparison.OrdinalIgnoreCase)).Select(k => Load(k, systemTypeInstance)).Where(o => o != null).Distinct().ToArray();
+
         static string Pick(string path, Type type)
         {
             if (!Index().TryGetValue(path.Replace('\\', '/'), out var files)) return null;

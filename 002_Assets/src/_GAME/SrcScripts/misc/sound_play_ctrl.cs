@@ -64,8 +64,8 @@ public class sound_play_ctrl : MonoBehaviour {
 		}
 		ManagerGlobaLFunc.ListCamerasMovingOnExitScene.RemoveRange (0, ManagerGlobaLFunc.ListCamerasMovingOnExitScene.Count);
 		scene_curname = SceneManager.GetActiveScene().name;
-		string AnimCtrlResPerspGroupIn = Application.dataPath + "/_GAME/Resources/Animations/Camera/" + scene_curname + "/";
-		if (Directory.Exists (AnimCtrlResPerspGroupIn)) {
+		string AnimCtrlResPerspGroupIn = "Animations/Camera/" + scene_curname;
+		if (Resources.LoadAll (AnimCtrlResPerspGroupIn, typeof(RuntimeAnimatorController)).Length > 0) {
 			this.AnimCtrlResPersp_60 = Resources.Load("Animations/Camera/" + scene_curname + "/Animations_perspective_60/WaterCamera", typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
 			this.AnimCtrlResPersp_13_9 = Resources.Load("Animations/Camera/" + scene_curname + "/Animations_perspective_13.9/SkyCamera", typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
 			this.AnimCtrlResPersp_22_4 = Resources.Load("Animations/Camera/" + scene_curname + "/Animations_perspective_22.4/ParticlesCamera", typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
