@@ -662,8 +662,10 @@ public static class ManagerDiary
 	{
 		ListPage1Content.RemoveRange(0, ListPage1Content.Count);
 		
-		foreach (GameObject obj in ListPage2Content) {
-			ListVisibleOpenedObjects.Remove(obj);
+		if (ListPage2Content != null) {
+			foreach (GameObject obj in ListPage2Content) {
+				ListVisibleOpenedObjects.Remove(obj);
+			}
 		}
 
 		foreach (GameObject obj in ListPage1Content) {
@@ -671,6 +673,9 @@ public static class ManagerDiary
 		}
 
 		NumCurPage = jumpPage;
+
+		for (int ind = 0; ind < DEF_count_rows_on_page; ind++)
+			BufRowTextPage1[ind].GetComponent <TextMesh>().text = string.Empty;
 
 		FillVisiblePage (1, Vector3.zero);
 
