@@ -30,7 +30,6 @@ public class parent_diary_page_class : MonoBehaviour {
 	{
 		yield return null;
 
-		yield return new WaitForSeconds(3f);
 		this.animator_comp.enabled = true;
 		this.animator_comp.SetTrigger(flag);
 	}
