@@ -260,6 +260,11 @@ public class HogTests
         Run("wait 0.5");
         Assert.Equal(item, ManagerCursor.AttachedObjToCursor);
         Assert.Contains("hog_kluch_3 (0.5, -1.2, 45)", Shown("hog_kluch_3"));
+        Run("click knifeAddInv"); // the knife, sent back by the item, leaves the item on the cursor once it is back
+        Run("wait 0.5");
+        Run("click fleshka_inv");
+        Run("wait 1");
+        Assert.Equal(item, ManagerCursor.AttachedObjToCursor);
 
         Assert.Equal(item, InventoryGlobFuncClass.RemoveFromInventory("fleshka_inv", 0));
         inv.DestroyInventoryObject();

@@ -159,7 +159,8 @@ public class add_inventory_class : MonoBehaviour, IMouseAttaching
 			if(!isAttached && !comeBack)
 			{
 				this.gameObject.GetComponent<BoxCollider2D>().enabled = true;
-				ManagerCursor.AttachedObjToCursor = null;
+				if(ManagerCursor.AttachedObjToCursor == this.gameObject)
+					ManagerCursor.AttachedObjToCursor = null;
 			}
 		}
 	}
