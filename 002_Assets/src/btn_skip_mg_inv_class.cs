@@ -153,7 +153,7 @@ public class btn_skip_mg_inv_class : MonoBehaviour
 				{
 					if(delta_time < def_fast_fill_time)
 					{
-						angle_v3.z = -(180f + 180f * delta_time / def_fast_fill_time);
+						angle_v3 = new Vector3(0f, 0f, -(180f + 180f * delta_time / def_fast_fill_time));
 						ManagerMinigame.PSkipFullFillObj2.transform.rotation = Quaternion.Euler(angle_v3) * ManagerMinigame.InitialQuaternFullFill2;
 					}
 					else
@@ -181,7 +181,7 @@ public class btn_skip_mg_inv_class : MonoBehaviour
 				{
 					if(delta_time < ManagerMinigame.skip_TimeFilling)
 					{
-						angle_v3.z = -(180f + 180f * delta_time / ManagerMinigame.skip_TimeFilling);
+						angle_v3 = new Vector3(0f, 0f, -(180f + 180f * delta_time / ManagerMinigame.skip_TimeFilling));
 						ManagerMinigame.PSkipFullFillObj2.transform.rotation = Quaternion.Euler(angle_v3) * ManagerMinigame.InitialQuaternFullFill2;
 					}
 					else
