@@ -574,7 +574,11 @@ public partial class sc01_control_class : sceneTemplateClass {
 					current_achiev = 3;					
 				}
 				else
-					if(UserDefinedClass.PStrSave_scene_main_menu.AchievStates[level - 1] == 3)
+					if(((ManagerGlobaLFunc.PStrCurThrowScenes.game_mode == 1) ? UserDefinedClass.PStrSave_scene_main_menu.AchievStatesTimer[level - 1] :
+					    (ManagerGlobaLFunc.PStrCurThrowScenes.game_mode == 2) ? UserDefinedClass.PStrSave_scene_main_menu.AchievStatesExpert[level - 1] :
+					    (ManagerGlobaLFunc.PStrCurThrowScenes.game_mode == 3) ? UserDefinedClass.PStrSave_scene_main_menu.AchievStates_m3[level - 1] :
+					    (ManagerGlobaLFunc.PStrCurThrowScenes.game_mode == 4) ? UserDefinedClass.PStrSave_scene_main_menu.AchievStatesTimer_m3[level - 1] :
+					    UserDefinedClass.PStrSave_scene_main_menu.AchievStates[level - 1]) == 3)
 				{
 					current_achiev = 3;					
 				}
