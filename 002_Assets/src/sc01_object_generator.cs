@@ -149,8 +149,8 @@ public class sc01_object_generator : MonoBehaviour
 					if (i>=(st1+val1)) 	Pcntr.num_random_colors = amount_colors;
 					if (i>=st2) 		Pcntr.num_random_colors = amount_colors-min2;
 					if (i>=(st2+val2)) 	Pcntr.num_random_colors = amount_colors;
-					if (i>=st3) 		Pcntr.num_random_colors = amount_colors-min3;
-					if (i>=(st3+val3)) 	Pcntr.num_random_colors = amount_colors;
+					if (Pcntr.total>2800 && i>=st3) 		Pcntr.num_random_colors = amount_colors-min3;
+					if (Pcntr.total>2800 && i>=(st3+val3)) 	Pcntr.num_random_colors = amount_colors;
 				}	
 			}
 			
