@@ -266,7 +266,7 @@ public static class PlayerHost
             var go = GameObject.Find(name);
             if (go == null) return "no object " + name + "\n";
             var names = go.GetComponentsInChildren<Transform>().Select(t => t.name).ToHashSet();
-            lines = lines.Where(l => names.Contains(l.Split(' ')[0])).ToList();
+            lines = lines.Where(l => names.Contains(Regex.Match(l, @"^(.+?) (?:\(-?[0-9.]+, -?[0-9.]+, -?[0-9.]+\)|ui|audio)(?: |$)").Groups[1].Value)).ToList();
         }
         else lastScreen = lines;
         return string.Concat(lines.Select(l => l + "\n"));
