@@ -30,7 +30,7 @@ public static class scene01hog
         spark.AddComponent<ParticleSystem>();
         spark.AddComponent<particle_hog_mainscene_class>();
         for (int i = 1; i <= 3; i++) Pic("hog_kluch_" + i, 50, 50, -4f + 1.5f * i, -1.2f, 45f).AddComponent<active_object>();
-        Pic("shkatulka", 120, 100, 4f, -1f, 60f).AddComponent<BoxCollider2D>();
+        Pic("shkatulka", 120, 100, 4f, -1f, 60f).AddComponent<BoxCollider2D>().gameObject.AddComponent<active_object>();
         Pic("linza_inv", 60, 60, 5f, 2.5f, 45f).GetComponent<SpriteRenderer>().sprite = Resources.Load("Images/InventoryItems/inv_linza", typeof(Sprite)) as Sprite;
 
         // the scorpion's detail plan (UserDefinedClass.GetObjsForOpenDetailPlanInv's answer for an item's "+"): its background and drawing over bg_DetailPlus_plan
