@@ -77,7 +77,7 @@ public class AudioVideoTests
         Assert.Equal(255, ManagerSound.PlaySound("no_such_sound", 2));
     }
 
-    // V1 (S1): when a track ends while a fade-out runs, the fade stops and leaves the next track alone (else it fades that
+    // V1: when a track ends while a fade-out runs, the fade stops and leaves the next track alone (else it fades that
     // one out too and a third one follows).
     [Fact]
     public void AFadeOutStopsWhenTheTrackEnds()
@@ -165,7 +165,7 @@ public class AudioVideoTests
         finally { EngineHost.LogSink = null; }
     }
 
-    // V3 (S11): a close asked for with no render menu open takes no lock.
+    // V3: a close asked for with no render menu open takes no lock.
     [Fact]
     public void ClosingWithNoRenderMenuOpenLeavesTheMouseFree()
     {
@@ -182,7 +182,7 @@ public class AudioVideoTests
     }
 
     // V4: a queued scale runs over its time, ticked by the interface camera, and tells its end; a disappearing sprite fades
-    // and is switched off when asked (S4).
+    // and is switched off when asked.
     [Fact]
     public void QueuedTweensRunOverTimeAndTellTheirEnd()
     {
@@ -203,7 +203,7 @@ public class AudioVideoTests
         Assert.Equal(new[] { "scale True", "disappear" }, ends);
     }
 
-    // V4 (S5): a ripple comes back from the right at its own (right) pace, then swings to the left.
+    // V4: a ripple comes back from the right at its own (right) pace, then swings to the left.
     [Fact]
     public void ARippleComesBackFromTheRightAtTheRightPace()
     {

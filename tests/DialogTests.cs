@@ -97,7 +97,7 @@ public class DialogTests
         Assert.Equal("dlg_intro_03", voice.clip.name);
     }
 
-    // common.md S12: a word wider than a line gets a line of its own instead of an endless loop.
+    // C1: a word wider than a line gets a line of its own instead of an endless loop.
     [Fact]
     public void WordWiderThanALineTakesALineOfItsOwn()
     {

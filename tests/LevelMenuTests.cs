@@ -86,8 +86,8 @@ public class LevelMenuTests
         Assert.Equal((0, 5), (ManagerGlobaLFunc.PStrCurThrowScenes.is_level_menu, ManagerGlobaLFunc.PStrCurThrowScenes.sub_level));
     }
 
-    // L2, No: the panel fades out with the mouse locked till the fade ends (S16: it used to unlock at the fade's start,
-    // so a click on the fading OK still continued the saved game); then the levels take clicks again.
+    // L2, No: the panel fades out with the mouse locked till the fade ends, so a click on the fading OK does not continue
+    // the saved game; then the levels take clicks again.
     [Fact]
     public void NoFadesThePanelOutAndKeepsTheMouseLockedMeanwhile()
     {
@@ -145,7 +145,7 @@ public class LevelMenuTests
         Assert.Equal("scene03mg1 (no set-up: empty)\n", PlayerHost.Run("scene"));
     }
 
-    // L4, back; S16: the minigames menu keeps its first minigame open without opening level 2 of the level menu.
+    // L4, back: the minigames menu keeps its first minigame open without opening level 2 of the level menu.
     [Fact]
     public void MinigamesMenuBackLeavesTheLevelsAsTheyWere()
     {
