@@ -1,1097 +1,733 @@
 using UnityEngine;
 
-public partial class sc01_init_class : MonoBehaviour
-{
-
- // для каждого нового уровня значения num_screens_x и num_screens_y должны быть меньше или равны соответствующим параметрам в файле sc01_control_class
-
- public void sc01_init_level_22()
- {
-
-  Pcntr.num_screens_x = 3;
-  Pcntr.num_screens_y = 6;
-  Pcntr.num_random_colors = 7;
-  Pcntr.start_1 = 52;
-  Pcntr.start_2 = 53;
-  Pcntr.nachalo_direction = 2;
-  delta = 51;
-
-  for (i = 0; i <= 3365; i++)
-  {
-   Pcntr.Buf_Index[i] = 92;
-   Pcntr.Buf_Index_plitka[i] = 60;
-  }
-
-  Pcntr.Buf_Index_plitka[52] = 0;
-  Pcntr.Buf_Index_plitka[53] = 0;
-
-  for (y = 1; y <= 9; y++)
-  {
-   for (x = 1; x <= 49; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index[i] = 0;
-   }
-  }
-
-
-  // новый лабиринт
-
-  for (i = 162; i <= 362; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 213; i <= 413; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 113; i <= 321; i = i + (delta + 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 164; i <= 372; i = i + (delta + 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  Pcntr.Buf_Index[118] = 92;
-  Pcntr.Buf_Index[119] = 92;
-  Pcntr.Buf_Index[120] = 92;
-
-  Pcntr.Buf_Index[123] = 92;
-  Pcntr.Buf_Index[124] = 92;
-  Pcntr.Buf_Index[125] = 92;
-
-  Pcntr.Buf_Index[129] = 92;
-  Pcntr.Buf_Index[130] = 92;
-  Pcntr.Buf_Index[131] = 92;
-
-  Pcntr.Buf_Index[170] = 92;
-  Pcntr.Buf_Index[171] = 92;
-
-  Pcntr.Buf_Index[175] = 92;
-  Pcntr.Buf_Index[176] = 92;
-
-  Pcntr.Buf_Index[181] = 92;
-  Pcntr.Buf_Index[182] = 92;
-
-  Pcntr.Buf_Index[222] = 92;
-
-  Pcntr.Buf_Index[227] = 92;
-
-  Pcntr.Buf_Index[233] = 92;
-
-  Pcntr.Buf_Index[326] = 92;
-
-  Pcntr.Buf_Index[332] = 92;
-
-  Pcntr.Buf_Index[338] = 92;
-
-  Pcntr.Buf_Index[376] = 92;
-  Pcntr.Buf_Index[377] = 92;
-
-  Pcntr.Buf_Index[382] = 92;
-  Pcntr.Buf_Index[383] = 92;
-
-  Pcntr.Buf_Index[388] = 92;
-  Pcntr.Buf_Index[389] = 92;
-
-  Pcntr.Buf_Index[426] = 92;
-  Pcntr.Buf_Index[427] = 92;
-  Pcntr.Buf_Index[428] = 92;
-
-  Pcntr.Buf_Index[432] = 92;
-  Pcntr.Buf_Index[433] = 92;
-  Pcntr.Buf_Index[434] = 92;
-
-  Pcntr.Buf_Index[438] = 92;
-  Pcntr.Buf_Index[439] = 92;
-  Pcntr.Buf_Index[440] = 92;
-
-  for (i = 86; i <= 494; i = i + delta)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 89; i <= 497; i = i + delta)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 92; i <= 500; i = i + delta)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 95; i <= 350; i = i + delta)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 98; i <= 506; i = i + delta)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  Pcntr.Buf_Index[290] = 0;
-  Pcntr.Buf_Index[293] = 0;
-  Pcntr.Buf_Index[296] = 0;
-  Pcntr.Buf_Index[302] = 0;
-
-  Pcntr.Buf_Index[553] = 0;
-  Pcntr.Buf_Index[554] = 0;
-  Pcntr.Buf_Index[555] = 0;
-
-  Pcntr.Buf_Index[605] = 0;
-
-  for (y = 12; y <= 20; y++)
-  {
-   for (x = 2; x <= 49; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index[i] = 0;
-   }
-  }
-
-
-  Pcntr.Buf_Index[659] = 92;
-  Pcntr.Buf_Index[710] = 92;
-
-  Pcntr.Buf_Index[652] = 92;
-  Pcntr.Buf_Index[703] = 92;
-
-  for (i = 761; i <= 1011; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 754; i <= 1004; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  Pcntr.Buf_Index[909] = 92;
-  Pcntr.Buf_Index[960] = 92;
-
-  Pcntr.Buf_Index[953] = 92;
-
-  Pcntr.Buf_Index[797] = 92;
-  Pcntr.Buf_Index[798] = 92;
-  Pcntr.Buf_Index[799] = 92;
-  Pcntr.Buf_Index[800] = 92;
-
-  for (i = 796; i <= 1051; i = i + delta)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 689; i <= 897; i = i + (delta + 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 740; i <= 896; i = i + (delta + 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 837; i <= 1045; i = i + (delta + 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 838; i <= 1046; i = i + (delta + 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  Pcntr.Buf_Index[787] = 92;
-  Pcntr.Buf_Index[788] = 92;
-  Pcntr.Buf_Index[737] = 92;
-
-  Pcntr.Buf_Index[881] = 92;
-  Pcntr.Buf_Index[882] = 92;
-  Pcntr.Buf_Index[933] = 92;
-  Pcntr.Buf_Index[934] = 92;
-  Pcntr.Buf_Index[985] = 92;
-
-  for (i = 827; i <= 1027; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 828; i <= 1028; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 630; i <= 830; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 631; i <= 831; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 632; i <= 832; i = i + (delta - 1))
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 614; i <= 620; i++)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 665; i <= 670; i++)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 716; i <= 720; i++)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 767; i <= 770; i++)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  for (i = 818; i <= 820; i++)
-  {
-   Pcntr.Buf_Index[i] = 92;
-  }
-
-  Pcntr.Buf_Index[869] = 92;
-  Pcntr.Buf_Index[870] = 92;
-
-  Pcntr.Buf_Index[920] = 92;
-
-  for (i = 1072; i <= 1076; i++)
-  {
-   Pcntr.Buf_Index[i] = 0;
-  }
-
-
-  for (i = 1123; i <= 1127; i++)
-  {
-   Pcntr.Buf_Index[i] = 0;
-  }
-
-  for (y = 23; y <= 31; y++)
-  {
-   for (x = 1; x <= 34; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index[i] = 0;
-   }
-  }
-
-  for (y = 23; y <= 64; y++)
-  {
-   for (x = 35; x <= 49; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index[i] = 0;
-   }
-  }
-
-
-  	Pcntr.Buf_Index[1227] = 92;
-  	Pcntr.Buf_Index[1228] = 92;
-  	
-    Pcntr.Buf_Index[1278] = 92;
-  	Pcntr.Buf_Index[1279] = 92;
-  	
-    Pcntr.Buf_Index[1329] = 92;
-  	Pcntr.Buf_Index[1330] = 92;
-    Pcntr.Buf_Index[1332] = 92;
-  	Pcntr.Buf_Index[1333] = 92;
-  	
-    Pcntr.Buf_Index[1383] = 92;
-  	Pcntr.Buf_Index[1384] = 92;
-  	
-    Pcntr.Buf_Index[1434] = 92;
-  	Pcntr.Buf_Index[1435] = 92;
-    Pcntr.Buf_Index[1437] = 92;
-  	Pcntr.Buf_Index[1438] = 92;
-  	
-    Pcntr.Buf_Index[1488] = 92;
-  	Pcntr.Buf_Index[1489] = 92;
-  	
-    Pcntr.Buf_Index[1539] = 92;
-  	Pcntr.Buf_Index[1540] = 92;
-    	
-  	
-    Pcntr.Buf_Index[1338] = 92;
-  	Pcntr.Buf_Index[1339] = 92;
-  	
-    Pcntr.Buf_Index[1389] = 92;
-  	Pcntr.Buf_Index[1390] = 92;
-  	
-    Pcntr.Buf_Index[1440] = 92;
-  	Pcntr.Buf_Index[1441] = 92;
-    	
-  	
-    Pcntr.Buf_Index[1239] = 92;
-  	Pcntr.Buf_Index[1240] = 92;
-  	
-    Pcntr.Buf_Index[1290] = 92;
-  	Pcntr.Buf_Index[1291] = 92;
-  	
-    Pcntr.Buf_Index[1341] = 92;
-  	Pcntr.Buf_Index[1342] = 92;
-    Pcntr.Buf_Index[1344] = 92;
-  	Pcntr.Buf_Index[1345] = 92;
-  	
-    Pcntr.Buf_Index[1395] = 92;
-  	Pcntr.Buf_Index[1396] = 92;
-  	
-    Pcntr.Buf_Index[1446] = 92;
-  	Pcntr.Buf_Index[1447] = 92;
-    Pcntr.Buf_Index[1449] = 92;
-  	Pcntr.Buf_Index[1450] = 92;
-  	
-    Pcntr.Buf_Index[1500] = 92;
-  	Pcntr.Buf_Index[1501] = 92;
-  	
-    Pcntr.Buf_Index[1551] = 92;
-  	Pcntr.Buf_Index[1552] = 92;
-  	
-  
-    Pcntr.Buf_Index[1350] = 92;
-  	Pcntr.Buf_Index[1351] = 92;
-  	
-    Pcntr.Buf_Index[1401] = 92;
-  	Pcntr.Buf_Index[1402] = 92;
-  	
-    Pcntr.Buf_Index[1452] = 92;
-  	Pcntr.Buf_Index[1453] = 92;
-  	
-  
-    Pcntr.Buf_Index[1251] = 92;
-  	Pcntr.Buf_Index[1252] = 92;
-  	
-    Pcntr.Buf_Index[1302] = 92;
-  	Pcntr.Buf_Index[1303] = 92;
-  	
-    Pcntr.Buf_Index[1353] = 92;
-  	Pcntr.Buf_Index[1354] = 92;
-    Pcntr.Buf_Index[1356] = 92;
-  	Pcntr.Buf_Index[1357] = 92;
-  	
-    Pcntr.Buf_Index[1407] = 92;
-  	Pcntr.Buf_Index[1408] = 92;
-  	
-    Pcntr.Buf_Index[1458] = 92;
-  	Pcntr.Buf_Index[1459] = 92;
-    Pcntr.Buf_Index[1461] = 92;
-  	Pcntr.Buf_Index[1462] = 92;
-  	
-    Pcntr.Buf_Index[1512] = 92;
-  	Pcntr.Buf_Index[1513] = 92;
-  	
-    Pcntr.Buf_Index[1563] = 92;
-  	Pcntr.Buf_Index[1564] = 92;
-    Pcntr.Buf_Index[1566] = 92;
-  	Pcntr.Buf_Index[1567] = 92;
-  	
-    Pcntr.Buf_Index[1617] = 92;
-  	Pcntr.Buf_Index[1618] = 92;
-  	
-    Pcntr.Buf_Index[1668] = 92;
-  	Pcntr.Buf_Index[1669] = 92;
-    Pcntr.Buf_Index[1671] = 92;
-  	Pcntr.Buf_Index[1672] = 92;
-  	
-    Pcntr.Buf_Index[1722] = 92;
-  	Pcntr.Buf_Index[1723] = 92;
-  	
-    Pcntr.Buf_Index[1773] = 92;
-  	Pcntr.Buf_Index[1774] = 92;
-    Pcntr.Buf_Index[1776] = 92;
-  	Pcntr.Buf_Index[1777] = 92;
-  	
-    Pcntr.Buf_Index[1827] = 92;
-  	Pcntr.Buf_Index[1828] = 92;
-  	
-    Pcntr.Buf_Index[1878] = 92;
-  	Pcntr.Buf_Index[1879] = 92;
-    	
-  		
-  		for (i = 1207; i <= 1222; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  		
-  		for (i = 1258; i <= 1273; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  	
-  
-  		for (i = 1312; i <= 1324; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  		
-  		for (i = 1363; i <= 1375; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  	
-  
-  		for (i = 1417; i <= 1426; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  		
-  		for (i = 1468; i <= 1477; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  	
-  
-  		for (i = 1522; i <= 1528; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  		
-  		for (i = 1573; i <= 1579; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  	
-  
-  		for (i = 1627; i <= 1630; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  		
-  		for (i = 1678; i <= 1681; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 } 	
-  	
-
- 	   for (i = 2030; i <= 2230; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-   for (i = 2031; i <= 2231; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-
- 	   for (i = 2384; i <= 2534; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-   for (i = 2385; i <= 2535; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-
- 	   for (i = 2591; i <= 2791; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-   for (i = 2592; i <= 2792; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-
- 	   for (i = 2945; i <= 3095; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-   for (i = 2946; i <= 3146; i = i + (delta - 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-
-   for (i = 2032; i <= 2240; i = i + (delta + 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-   for (i = 2083; i <= 2239; i = i + (delta + 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-
-
-   for (i = 2392; i <= 2548; i = i + (delta + 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-   for (i = 2391; i <= 2547; i = i + (delta + 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-
-
-   for (i = 2593; i <= 2801; i = i + (delta + 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-   for (i = 2592; i <= 2800; i = i + (delta + 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
- 
-   for (i = 2952; i <= 3108; i = i + (delta + 1))
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-  	 
-
-
-  Pcntr.Buf_Index[2796] = 92;
-  Pcntr.Buf_Index[2235] = 92;
-
-  Pcntr.Buf_Index[3246] = 0;
-  Pcntr.Buf_Index[3247] = 0;
-
-  Pcntr.Buf_Index[3297] = 0;
-  Pcntr.Buf_Index[3298] = 0;
-
-  for (y = 56; y <= 64; y++)
-  {
-   for (x = 1; x <= 32; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index[i] = 0;
-   }
-  }
-
- 
-
-
-		for (i = 2878; i <= 3235; i = i + delta)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-  	 
-		for (i = 2925; i <= 3282; i = i + delta)
-  	 {
-    	Pcntr.Buf_Index[i] = 92;
-  	 }
-
-
-// пространсво для трав 511 - 646
-
- for (i = 3038; i <= 3188; i = i + (delta - 1))
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 3039; i <= 3189; i = i + (delta - 1))
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- Pcntr.Buf_Index[3240] = 92;
- Pcntr.Buf_Index[3241] = 92;
-
-
- Pcntr.Buf_Index[3292] = 92;
- Pcntr.Buf_Index[3293] = 92;
-
- for (i = 3067; i <= 3073; i++)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
-// пространсво для груза 647 - 783
-
- Pcntr.Buf_Index[3169] = 92;
-
- Pcntr.Buf_Index[3118] = 92;
- Pcntr.Buf_Index[3119] = 92;
- Pcntr.Buf_Index[3123] = 92;
- Pcntr.Buf_Index[3124] = 92;
-
- Pcntr.Buf_Index[3175] = 92;
-
- Pcntr.Buf_Index[3021] = 92;
- Pcntr.Buf_Index[3022] = 92;
-
- Pcntr.Buf_Index[2971] = 92;
- Pcntr.Buf_Index[2965] = 92;
-
- Pcntr.Buf_Index[3016] = 92;
- Pcntr.Buf_Index[3017] = 92;
-
- for (y = 44; y <= 46; y++)
- {
-  for (x = 1; x <= 15; x++)  // 51 рабочее поле нового уровня
-  {
-   i = y * delta + x;
-   Pcntr.Buf_Index[i] = 0;
-  }
- }
-
-
- for (y = 50; y <= 52; y++)
- {
-  for (x = 1; x <= 15; x++)  // 51 рабочее поле нового уровня
-  {
-   i = y * delta + x;
-   Pcntr.Buf_Index[i] = 0;
-  }
- }
-
- for (i = 3067; i <= 3073; i++)
- {
-  Pcntr.Buf_Index[i] = 0;
- }
-
-
- Pcntr.Buf_Index[2510] = 0;
- Pcntr.Buf_Index[2511] = 0;
- Pcntr.Buf_Index[2512] = 0;
-
- Pcntr.Buf_Index[2460] = 0;
- Pcntr.Buf_Index[2461] = 0;
- Pcntr.Buf_Index[2462] = 0;
-
-
- Pcntr.Buf_Index[2410] = 0;
- Pcntr.Buf_Index[2411] = 0;
- Pcntr.Buf_Index[2412] = 0;
-
-
- Pcntr.Buf_Index[2199] = 0;
- Pcntr.Buf_Index[2200] = 0;
- Pcntr.Buf_Index[2201] = 0;
-
-
- for (y = 34; y <= 42; y++)
- {
-  for (x = 8; x <= 32; x++)  // 51 рабочее поле нового уровня
-  {
-   i = y * delta + x;
-   Pcntr.Buf_Index[i] = 0;
-  }
- }
-
-
- for (i = 2152; i <= 2159; i++)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 2102; i <= 2108; i++)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 2052; i <= 2057; i++)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 2002; i <= 2006; i++)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 1952; i <= 1955; i++)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 1902; i <= 1904; i++)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
-
- Pcntr.Buf_Index[1802] = 92;
- Pcntr.Buf_Index[1852] = 92;
- Pcntr.Buf_Index[1853] = 92;
-
- for (i = 1754; i <= 1856; i = i + delta)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 1755; i <= 1959; i = i + delta)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
- for (i = 1756; i <= 2011; i = i + delta)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
-
- for (i = 1757; i <= 2063; i = i + delta)
- {
-  Pcntr.Buf_Index[i] = 92;
- }
-
-
-
-
- for (i = 1072; i <= 1076; i++)
- {
-  Pcntr.Buf_Index[i] = 69;
- }
-
-
- for (i = 1123; i <= 1127; i++)
- {
-  Pcntr.Buf_Index[i] = 69;
- }
-
-
-		for (i = 2877; i <= 3285; i = i + delta)
-  	 {
-    	Pcntr.Buf_Index[i] = 69;
-  	 }
-
-
-  Pcntr.Buf_Index[2808] = 69;
-  Pcntr.Buf_Index[2809] = 69;
-  Pcntr.Buf_Index[2810] = 69;
-
-
-  Pcntr.Buf_Index[2510] = 69;
-  Pcntr.Buf_Index[2511] = 69;
-  Pcntr.Buf_Index[2512] = 69;
-
-
-  Pcntr.Buf_Index[2199] = 69;
-  Pcntr.Buf_Index[2200] = 69;
-  Pcntr.Buf_Index[2201] = 69;
-
-
-// зона формирования на поле плиток
-
-
- if (Pcntr.f_match3 == 0)
- {
-  for (y = 1; y <= 9; y++)
-  {
-   for (x = 16; x <= 33; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index_plitka[i] = 61;
-   }
-  }
-
-
-  for (y = 23; y <= 31; y++)
-  {
-   for (x = 1; x <= 32; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index_plitka[i] = 61;
-   }
-  }
-
-
-  for (y = 56; y <= 64; y++)
-  {
-   for (x = 35; x <= 49; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index_plitka[i] = 62;
-   }
-  }
-
-  for (y = 56; y <= 64; y++)
-  {
-   for (x = 1; x <= 17; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index_plitka[i] = 61;
-   }
-  }
- }
-
-
-
-
-	Pcntr.Buf_Index[2756] = 0;
-  Pcntr.Buf_Index[2757] = 0;
-  Pcntr.Buf_Index[2758] = 0;
-
-  Pcntr.Buf_Index[2704] = 0;
-  Pcntr.Buf_Index[2705] = 0;
-  Pcntr.Buf_Index[2706] = 0;
-  
-  for (i = 2866; i <= 3274; i = i + delta)
- {
-  Pcntr.Buf_Index_plitka[i] = 0;
- }
-  
-   for (i = 3265; i <= 3274; i++)
- {
-  Pcntr.Buf_Index_plitka[i] = 0;
- }
- 
-
- if (Pcntr.f_match3 == 1)
- {
-  Pcntr.Buf_Index[162] = 0;
-  Pcntr.Buf_Index[164] = 0;
-  Pcntr.Buf_Index[216] = 0;
-  Pcntr.Buf_Index[222] = 0;
-  Pcntr.Buf_Index[326] = 0;
-
-  Pcntr.Buf_Index[227] = 0;
-  Pcntr.Buf_Index[233] = 0;
-  Pcntr.Buf_Index[332] = 0;
-  Pcntr.Buf_Index[338] = 0;
-
-  Pcntr.Buf_Index[239] = 0;
-  Pcntr.Buf_Index[242] = 0;
-  Pcntr.Buf_Index[245] = 0;
-  Pcntr.Buf_Index[248] = 0;
-  Pcntr.Buf_Index[299] = 0;
-
-  Pcntr.Buf_Index[344] = 0;
-  Pcntr.Buf_Index[347] = 0;
-  Pcntr.Buf_Index[350] = 0;
-
-  Pcntr.Buf_Index[909] = 0;
-  Pcntr.Buf_Index[953] = 0;
-  Pcntr.Buf_Index[799] = 0;
-  Pcntr.Buf_Index[800] = 0;
-  Pcntr.Buf_Index[741] = 0;
-
-  Pcntr.Buf_Index[689] = 0;
-  Pcntr.Buf_Index[737] = 0;
-
-  Pcntr.Buf_Index[787] = 0;
-  Pcntr.Buf_Index[788] = 0;
-  Pcntr.Buf_Index[933] = 0;
-  Pcntr.Buf_Index[934] = 0;
-  Pcntr.Buf_Index[985] = 0;
-  
-  Pcntr.Buf_Index[828] = 0;
-  Pcntr.Buf_Index[1004] = 0;
-
-  Pcntr.Buf_Index[1332] = 0;
-  Pcntr.Buf_Index[1329] = 0;
-  Pcntr.Buf_Index[1278] = 0;
-  Pcntr.Buf_Index[1437] = 0;
-  Pcntr.Buf_Index[1440] = 0;
-  Pcntr.Buf_Index[1344] = 0;
-  Pcntr.Buf_Index[1449] = 0;
-  Pcntr.Buf_Index[1452] = 0;
-  Pcntr.Buf_Index[1353] = 0;
-  Pcntr.Buf_Index[1356] = 0;
-  Pcntr.Buf_Index[1671] = 0;
-  Pcntr.Buf_Index[1776] = 0;
-
-  Pcntr.Buf_Index[2231] = 0;
-  Pcntr.Buf_Index[2235] = 0;
-  Pcntr.Buf_Index[2239] = 0;
-
-  Pcntr.Buf_Index[2792] = 0;
-  Pcntr.Buf_Index[2796] = 0;
-  Pcntr.Buf_Index[2800] = 0;
-
-  Pcntr.Buf_Index[3146] = 0;
-  Pcntr.Buf_Index[3195] = 0;
-  Pcntr.Buf_Index[3196] = 0;
-  Pcntr.Buf_Index[3039] = 0;
-  Pcntr.Buf_Index[3184] = 0;
-  Pcntr.Buf_Index[3235] = 0;
-
-  Pcntr.Buf_Index[2925] = 0;
-  Pcntr.Buf_Index[2976] = 0;
-  Pcntr.Buf_Index[3027] = 0;
-  Pcntr.Buf_Index[3069] = 0;
-  Pcntr.Buf_Index[3070] = 0;
-  Pcntr.Buf_Index[3071] = 0;
-
-  Pcntr.Buf_Index[2806] = 0;
-  Pcntr.Buf_Index[2807] = 0;
-  Pcntr.Buf_Index[2755] = 0;
-  Pcntr.Buf_Index[2513] = 0;
-  Pcntr.Buf_Index[2514] = 0;
-  Pcntr.Buf_Index[2463] = 0;
-  Pcntr.Buf_Index[2098] = 0;
-  Pcntr.Buf_Index[2047] = 0;
-  Pcntr.Buf_Index[1996] = 0;
-  Pcntr.Buf_Index[1852] = 0;
-  Pcntr.Buf_Index[1853] = 0;
-  Pcntr.Buf_Index[1802] = 0;
-  
-  Pcntr.Buf_Index[2011] = 0;
-  Pcntr.Buf_Index[2063] = 0;
-  
-  Pcntr.Buf_Index[1395] = 0;
-  Pcntr.Buf_Index[1500] = 0;
-  Pcntr.Buf_Index[1401] = 0;
-  
-  Pcntr.Buf_Index[1302] = 0;
-  Pcntr.Buf_Index[1407] = 0;
-  Pcntr.Buf_Index[2230] = 0;
-  Pcntr.Buf_Index[2240] = 0;
-  Pcntr.Buf_Index[2791] = 0;
-  Pcntr.Buf_Index[2801] = 0;
-  Pcntr.Buf_Index[3078] = 0;
-  Pcntr.Buf_Index[2965] = 0;
-  
- 
-  Pcntr.Buf_Index[1239] = 0;
-  Pcntr.Buf_Index[1339] = 0;
-  Pcntr.Buf_Index[1341] = 0;
-  Pcntr.Buf_Index[1461] = 0;
-    
-  Pcntr.Buf_Index[1669] = 0;
-  Pcntr.Buf_Index[113] = 0;
-    
-  Pcntr.Buf_Index[372] = 0;
-  Pcntr.Buf_Index[426] = 0;
-  Pcntr.Buf_Index[320] = 0;
-  Pcntr.Buf_Index[827] = 0;
-  Pcntr.Buf_Index[878] = 0;
-   
-	   for (i = 2202; i <= 2208; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 0;
-  	 }
-  	   
-     for (i = 2500; i <= 2509; i++)
-  	 {
-    	Pcntr.Buf_Index[i] = 0;
-  	 }
-
-
-  for (y = 27; y <= 31; y++)
-  {
-   for (x = 40; x <= 47; x++)  // 51 рабочее поле нового уровня
-   {
-    i = y * delta + x;
-    Pcntr.Buf_Index_plitka[i] = 61;
-   }
-  }
- }
-
- for (y = 28; y <= 32; y++)
- {
-  for (x = 40; x <= 49; x++)  // 51 рабочее поле нового уровня
-  {
-   i = y * delta + x;
-   Pcntr.Buf_Index[i] = 0;
-   Pcntr.Buf_Index_plitka[i] = 60;
-  }
- }
-
-
- for (y = 34; y <= 42; y++)
- {
-  for (x = 25; x <= 32; x++)  // 51 рабочее поле нового уровня
-  {
-   i = y * delta + x;
-   Pcntr.Buf_Index_plitka[i] = 0;
-  }
- }
-
-
-
-// раскладка атрибутов - переключателей  1 - 122
-
- Pcntr.mas_atribut[78].transform.position = new Vector3(-2.63f, -5.16f, 182.0f);
-
-
- Pcntr.mas_atribut[48].transform.position = new Vector3(21.49f, -12.95f, 182.0f);
-
-
- Pcntr.mas_atribut[84].transform.position = new Vector3(1.32f, -30.00f, 182.0f);
-
- Pcntr.mas_atribut[46].transform.position = new Vector3(-2.28f, -19.54f, 182.0f);
-
-
- Pcntr.mas_atribut[70].transform.position = new Vector3(7.96f, -18.58f, 182.0f);
-
-// привязка уровня 22 к камере
-
- for (i = 1; i <= 35; i++)
- {
-  camera_direction[i] = 2; // вверх
- }
-
- for (i = 36; i <= 46; i++)
- {
-  camera_direction[i] = 3; // вправо
- }
-
- for (i = 47; i <= 80; i++)
- {
-  camera_direction[i] = 4; // вниз
- }
-
- for (i = 81; i <= 91; i++)
- {
-  camera_direction[i] = 3; // вправо
- }
-
- for (i = 92; i <= 125; i++)
- {
-  camera_direction[i] = 2; // вверх
- }
-
- for (i = 126; i <= 158; i++)
- {
-  camera_direction[i] = 3; // вправо
- }
-
- for (i = 159; i <= 192; i++)
- {
-  camera_direction[i] = 4; // вниз
- }
-
- for (i = 193; i <= 214; i++)
- {
-  camera_direction[i] = 1; // _влево
- }
-
- for (i = 215; i <= 231; i++)
- {
-  camera_direction[i] = 2; // вверх
- }
-
-
- Pcntr.max_sub_level = 230;
-
-// координаты сундука
-
- Pcntr.sunduk.transform.position = new Vector3(31.17f, 1.50f, 170.0f);
-
- Pcntr.index_trava_1 = 511;
- Pcntr.index_trava_2 = 512;
-
-
- Pcntr.max_index = 3365; // 51*66
-
- // z-кординаты атрибутов: 182 - обычновенный атрибут
- }
+public partial class sc01_init_class : MonoBehaviour {
+	
+	public GameObject ObjCtrlMinigame;
+	int index_temp;
+	int rand;
+	int st1, st2, st3, val1, val2, val3, min1, min2, min3;
+	void Start () {
+		Pcntr = ObjCtrlMinigame.GetComponent<sc01_control_class>();
+		
+		camera_direction = new int[320];
+	
+	}
+	public void sc01_new_cvetok()  {
+		switch (Pcntr.level){
+			case 1: sc01_init_cvetok_01();
+					break;
+			case 2: sc01_init_cvetok_02();
+					break;
+			case 3: sc01_init_cvetok_03();
+					break;
+			case 4: sc01_init_cvetok_04();
+					break;
+			case 5: sc01_init_cvetok_05();
+					break;
+			case 6: sc01_init_cvetok_06();
+					break;
+			case 7: sc01_init_cvetok_07();
+					break;
+			case 8: sc01_init_cvetok_08();
+					break;
+			case 9: sc01_init_cvetok_09();
+					break;
+			case 10: sc01_init_cvetok_10();
+					break;
+			case 11: sc01_init_cvetok_11();
+					break;
+			case 12: sc01_init_cvetok_12();
+					break;
+			case 13: sc01_init_cvetok_13();
+					break;
+			case 14: sc01_init_cvetok_14();
+					break;
+			case 15: sc01_init_cvetok_15();
+					break;	
+			case 16: sc01_init_cvetok_16();
+					break;
+			case 17: sc01_init_cvetok_17();
+					break;
+			case 18: sc01_init_cvetok_18();
+					break;
+			case 19: sc01_init_cvetok_19();
+					break;
+			case 20: sc01_init_cvetok_20();
+					break;
+			case 21: sc01_init_cvetok_21();
+					break;
+			case 22: sc01_init_cvetok_22();
+					break;
+			case 23: sc01_init_cvetok_23();
+					break;	
+			case 24: sc01_init_cvetok_24();
+					break;
+			case 25: sc01_init_cvetok_25();
+					break;
+			case 26: sc01_init_cvetok_26();
+					break;
+			case 27: sc01_init_cvetok_27();
+					break;
+			case 28: sc01_init_cvetok_28();
+					break;
+			case 29: sc01_init_cvetok_29();
+					break;
+			case 30: sc01_init_cvetok_30();
+					break;
+			case 31: sc01_init_cvetok_31();
+					break;
+			case 32: sc01_init_cvetok_32();
+					break;
+			case 33: sc01_init_cvetok_33();
+					break;
+			case 34: sc01_init_cvetok_34();
+					break;
+			case 35: sc01_init_cvetok_35();
+					break;
+			case 36: sc01_init_cvetok_36();
+					break;
+			case 37: sc01_init_cvetok_37();
+					break;
+			case 38: sc01_init_cvetok_38();
+					break;
+			case 39: sc01_init_cvetok_39();
+					break;
+			case 40: sc01_init_cvetok_40();
+					break;
+		};
+		if (Pcntr.f_match3 == 1) {
+			for (int idx=0;idx<10;idx++) {
+				Pcntr.buf_cvetok_time[idx] = Pcntr.buf_cvetok_time[idx];
+			};
+		};
+		
+		for (int idx=0;idx<=9;idx++){
+			Pcntr.mas_fish_pole[idx].SetActive(true);
+			if ((idx == 0)||(idx == 7)) {
+				Pcntr.mas_fish_pole[idx].transform.position = new Vector3(Pcntr.Xpos_kletka[Pcntr.buf_cvetok_place[idx]] + Pcntr.Sdvig/2f,
+														Pcntr.Ypos_kletka[Pcntr.buf_cvetok_place[idx]] - Pcntr.Sdvig/2f +0.15f, 183f );						
+			} else if  (idx==6) {
+				Pcntr.mas_fish_pole[idx].transform.position = new Vector3(Pcntr.Xpos_kletka[Pcntr.buf_cvetok_place[idx]] + Pcntr.Sdvig/2f,
+														Pcntr.Ypos_kletka[Pcntr.buf_cvetok_place[idx]] - Pcntr.Sdvig/2f + 0.2f, 183f );						
+			} else   if ((idx == 5)||(idx == 9)) {
+				Pcntr.mas_fish_pole[idx].transform.position = new Vector3(Pcntr.Xpos_kletka[Pcntr.buf_cvetok_place[idx]] + Pcntr.Sdvig/2f,
+														Pcntr.Ypos_kletka[Pcntr.buf_cvetok_place[idx]] - Pcntr.Sdvig/2f + 0.37f, 183f );						
+			} else {
+				Pcntr.mas_fish_pole[idx].transform.position = new Vector3(Pcntr.Xpos_kletka[Pcntr.buf_cvetok_place[idx]] + Pcntr.Sdvig/2f,
+														Pcntr.Ypos_kletka[Pcntr.buf_cvetok_place[idx]] - Pcntr.Sdvig/2f, 183f );												
+			};
+		};
+	}
+	
+	public void sc01_new_level()  {
+		
+		
+		
+    switch (Pcntr.level){
+		case 1:  sc01_init_level_01();
+				break;
+		case 2:  sc01_init_level_02();
+				break;
+		case 3:  sc01_init_level_03();
+				break;
+		case 4:  sc01_init_level_04();
+				break;
+		case 5:  sc01_init_level_05();
+				break;
+		case 6:  sc01_init_level_06();
+				break;
+		case 7:  sc01_init_level_07();
+				break;
+		case 8:  sc01_init_level_08();
+				break;
+		case 9:  sc01_init_level_09();
+				break;
+		case 10: sc01_init_level_10();
+				break;
+		case 11: sc01_init_level_11();
+				break;
+		case 12: sc01_init_level_12();
+				break;
+		case 13: sc01_init_level_13();
+				break;
+		case 14: sc01_init_level_14();
+				break;
+		case 15: sc01_init_level_15();
+				break;
+		case 16: sc01_init_level_16();
+				break;		
+		case 17: sc01_init_level_17();
+				break;
+		case 18: sc01_init_level_18();
+				break;
+		case 19: sc01_init_level_19();
+				break;
+		case 20: sc01_init_level_20();
+				break;
+		case 21: sc01_init_level_21();
+				break;
+		case 22: sc01_init_level_22();
+				break;
+		case 23: sc01_init_level_23();
+				break;		
+		case 24: sc01_init_level_24();
+				break;
+		case 25: sc01_init_level_25();
+				break;
+		case 26: sc01_init_level_26();
+				break;
+		case 27: sc01_init_level_27();
+				break;
+		case 28: sc01_init_level_28();
+				break;
+		case 29: sc01_init_level_29();
+				break;
+		case 30: sc01_init_level_30();
+				break;
+		case 31: sc01_init_level_31();
+				break;
+		case 32: sc01_init_level_32();
+				break;
+		case 33: sc01_init_level_33();
+				break;
+		case 34: sc01_init_level_34();
+				break;
+		case 35: sc01_init_level_35();
+				break;
+		case 36: sc01_init_level_36();
+				break;
+		case 37: sc01_init_level_37();
+				break;
+		case 38: sc01_init_level_38();
+				break;
+		case 39: sc01_init_level_39();
+				break;
+		case 40: sc01_init_level_40();
+				break;
+		};
+		generate_bonus_interval();
+		if (Pcntr.f_match3 == 1) {
+			for (int idx=0;idx<=Pcntr.max_index;idx++) {
+				if ((Pcntr.Buf_Index[idx]==69)||(Pcntr.Buf_Index[idx]==68)) {
+					Pcntr.Buf_Index[idx]=0;
+				};
+			};
+		};	
+		
+	}
+	
+	public void sc01_init_level_01()  {
+		Pcntr.num_screens_x = 1; Pcntr.num_screens_y = 5;
+		Pcntr.num_random_colors = 6;
+		Pcntr.start_1=18;
+		Pcntr.start_2=19;
+		Pcntr.nachalo_direction = 3;
+		
+		
+		delta = 17;
+		
+		
+		for (i=0; i<= 17*55-1; i++) {
+			Pcntr.Buf_Index[i]=92;
+		    Pcntr.Buf_Index_plitka[i]=60;
+		};
+		
+		for (i=18;i<=22;i++) {
+			Pcntr.Buf_Index_plitka[i] = 0;
+		};
+		for (i=35;i<=39;i++) {
+			Pcntr.Buf_Index_plitka[i] = 0;
+		};
+		for (i=52;i<=56;i++) {
+			Pcntr.Buf_Index_plitka[i] = 0;
+		};
+		for (i=69;i<=73;i++) {
+			Pcntr.Buf_Index_plitka[i] = 0;
+		};
+		
+		for (y=1;y<=53;y++) {
+			for (x=1;x<=15;x++) {
+				i=y*17+x;
+				Pcntr.Buf_Index[i]=0;
+			};
+		};
+		
+		for (y=5;y<=8;y++) {
+			for (x=1;x<=11;x++) {
+				i=y*17+x;
+				Pcntr.Buf_Index[i]=92;
+			};
+		};
+		Pcntr.Buf_Index[225]=92;
+		Pcntr.Buf_Index[226]=92;
+		Pcntr.Buf_Index[242]=92;
+		Pcntr.Buf_Index[243]=92;
+		Pcntr.Buf_Index[259]=92;
+		Pcntr.Buf_Index[260]=92;
+		Pcntr.Buf_Index[276]=92;
+		Pcntr.Buf_Index[277]=92;
+		Pcntr.Buf_Index[263]=92;
+		Pcntr.Buf_Index[232]=92;
+		
+		for (y=23;y<=25;y++) {
+			for (x=5;x<=15;x++) {
+				i=y*17+x;
+				Pcntr.Buf_Index[i]=92;
+			};
+		};
+		Pcntr.Buf_Index[233]=92;
+		Pcntr.Buf_Index[249]=92;
+		Pcntr.Buf_Index[250]=92;
+		Pcntr.Buf_Index[266]=92;
+		Pcntr.Buf_Index[267]=92;
+		Pcntr.Buf_Index[283]=92;
+		Pcntr.Buf_Index[284]=92;
+		for (i=545;i<=547;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=562;i<=565;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=579;i<=582;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=596;i<=599;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=613;i<=619;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=630;i<=640;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=647;i<=656;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		Pcntr.Buf_Index[511]=92;
+		Pcntr.Buf_Index[528]=92;
+		Pcntr.Buf_Index[529]=92;
+		
+		Pcntr.Buf_Index[590]=92;
+		Pcntr.Buf_Index[606]=92;
+		Pcntr.Buf_Index[607]=92;
+		Pcntr.Buf_Index[622]=92;
+		Pcntr.Buf_Index[623]=92;
+		Pcntr.Buf_Index[624]=92;
+		
+		Pcntr.Buf_Index[718]=92;
+		Pcntr.Buf_Index[695]=92;
+		Pcntr.Buf_Index[711]=92;
+		Pcntr.Buf_Index[712]=92;
+		Pcntr.Buf_Index[718]=92;
+		Pcntr.Buf_Index[735]=92;
+		Pcntr.Buf_Index[736]=92;
+
+		for (i=788;i<=797;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=770;i<=780;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=752;i<=763;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=743;i<=746;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=727;i<=729;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		if (Pcntr.f_match3 == 0) {
+			for (y=9;y<=12;y++) {
+				for (x=1;x<=15;x++) {
+					i=y*17+x;
+					Pcntr.Buf_Index_plitka[i]=61;
+				};
+			};
+			for (y=19;y<=22;y++) {
+				for (x=1;x<=15;x++) {
+					i=y*17+x;
+					Pcntr.Buf_Index_plitka[i]=61;
+				};
+			};
+			for (y=27;y<=33;y++) {
+				for (x=5;x<=14;x++) {
+					i=y*17+x;
+					Pcntr.Buf_Index_plitka[i]=62;
+				};
+			};
+		};
+		if (Pcntr.f_match3 == 1) {
+			Pcntr.Buf_Index[396]=0;
+			Pcntr.Buf_Index[413]=0;
+			Pcntr.Buf_Index[430]=0;
+			Pcntr.Buf_Index[447]=0;
+			Pcntr.Buf_Index[718]=0;
+			Pcntr.Buf_Index[96]=0;
+			Pcntr.Buf_Index[113]=0;
+			Pcntr.Buf_Index[130]=0;
+			Pcntr.Buf_Index[147]=0;
+			Pcntr.Buf_Index[607]=0;
+			Pcntr.Buf_Index[624]=0;
+			Pcntr.Buf_Index[743]=0;
+			Pcntr.Buf_Index[735]=0;
+			Pcntr.Buf_Index[752]=0;
+			Pcntr.Buf_Index[770]=0;
+		};
+		
+		Pcntr.mas_atribut[16].transform.position = new Vector3(-2.54f, -1.35f, 182f);
+		Pcntr.mas_atribut[7].transform.position = new Vector3(2.73f, -11.81f, 182f);
+		Pcntr.mas_atribut[11].transform.position = new Vector3(-3.85f, -18.11f, 182f);
+		Pcntr.mas_atribut[79].transform.position = new Vector3(-2.02f, -19.89f, 182f);
+		Pcntr.mas_atribut[47].transform.position = new Vector3(1.48f, -24.64f, 182f);
+		
+		for (y=50;y<=53;y++) {
+			for (x=1;x<=15;x++) {
+				i=y*17+x;
+				Pcntr.Buf_Index_plitka[i]=0;
+			};
+		};
+		for (i=1;i<=45;i++) {
+			camera_direction[i] = 3;
+		};
+		Pcntr.max_sub_level=45; 
+		Pcntr.index_trava_1 = 86;
+		Pcntr.index_trava_2 = 97;
+		Pcntr.max_index = 934;		
+	}
+	
+	public void sc01_init_cvetok_01()  {
+		pos1 = 83;
+		pos2 = 127;
+		pos3 = 293;
+		pos4 = 300;
+		pos5 = 432;
+		pos6 = 491;
+		pos7 = 583;
+		pos8 = 647;
+		pos9 = 727;
+		pos10 = 782;
+		delta = 17;
+		for (int idx=1;idx<=10;idx++) {
+			switch (idx) {
+			case 1: 
+				pos = pos1;
+				break;
+			case 2:
+				pos = pos2;
+				break;
+			case 3:
+				pos = pos3;
+				break;
+			case 4:
+				pos = pos4;
+				break;
+			case 5:
+				pos = pos5;
+				break;
+			case 6:
+				pos = pos6;
+				break;
+			case 7:
+				pos = pos7;
+				break;
+			case 8:
+				pos = pos8;
+				break;
+			case 9:
+				pos = pos9;
+				break;
+			case 10:
+				pos = pos10;
+				break;
+			}
+			Pcntr.Buf_Index[pos] = 93;
+			Pcntr.Buf_Index[pos+1] = 93;
+			Pcntr.Buf_Index[pos+delta] = 93;
+			Pcntr.Buf_Index[pos+delta+1] = 93;
+			Pcntr.mas_cvetok_pole[idx-1].transform.position = new Vector3(Pcntr.Xpos_kletka[pos] + Pcntr.Sdvig/2f,
+														Pcntr.Ypos_kletka[pos] -Pcntr.Sdvig/2f, 184f );			
+			Pcntr.buf_cvetok_board[idx-1,0] = pos-1;
+			Pcntr.buf_cvetok_board[idx-1,1] = pos-1-delta;
+			Pcntr.buf_cvetok_board[idx-1,2] = pos-delta;
+			Pcntr.buf_cvetok_board[idx-1,3] = pos-delta+1;
+			Pcntr.buf_cvetok_board[idx-1,4] = pos-delta+2;
+			Pcntr.buf_cvetok_board[idx-1,5] = pos+2;
+			Pcntr.buf_cvetok_board[idx-1,6] = pos+2+delta;
+			Pcntr.buf_cvetok_board[idx-1,7] = pos+2+2*delta;
+			Pcntr.buf_cvetok_board[idx-1,8] = pos+1+2*delta;
+			Pcntr.buf_cvetok_board[idx-1,9] = pos-1+2*delta;
+			Pcntr.buf_cvetok_board[idx-1,10] = pos+2*delta;
+			Pcntr.buf_cvetok_board[idx-1,11] = pos-1+delta;
+			
+		};
+		Pcntr.buf_cvetok_place[0] = pos1;
+		Pcntr.buf_cvetok_place[1] = pos2;
+		Pcntr.buf_cvetok_place[2] = pos3;
+		Pcntr.buf_cvetok_place[3] = pos4;
+		Pcntr.buf_cvetok_place[4] = pos5;
+		Pcntr.buf_cvetok_place[5] = pos6;
+		Pcntr.buf_cvetok_place[6] = pos7;
+		Pcntr.buf_cvetok_place[7] = pos8;
+		Pcntr.buf_cvetok_place[8] = pos9;
+		Pcntr.buf_cvetok_place[9] = pos10;
+		if (ManagerGlobaLFunc.PStrCurThrowScenes.game_mode == 0) {
+			for (int idx=0;idx<=9;idx++) {
+				Pcntr.buf_cvetok_time[idx] = 0;
+			};
+		} else {
+			Pcntr.buf_cvetok_time[0]=30;
+			Pcntr.buf_cvetok_time[1]=50;
+			Pcntr.buf_cvetok_time[2]=40;
+			Pcntr.buf_cvetok_time[3]=40;
+			Pcntr.buf_cvetok_time[4]=40;
+			Pcntr.buf_cvetok_time[5]=40;
+			Pcntr.buf_cvetok_time[6]=40;
+			Pcntr.buf_cvetok_time[7]=30;
+			Pcntr.buf_cvetok_time[8]=40;
+			Pcntr.buf_cvetok_time[9]=30;
+		};
+		pos = 873;
+		Pcntr.Buf_Index[pos] = 93;
+		Pcntr.Buf_Index[pos+1] = 93;
+		Pcntr.Buf_Index[pos+2] = 93;
+		Pcntr.Buf_Index[pos+3] = 93;
+		Pcntr.Buf_Index[pos+delta] = 93;
+		Pcntr.Buf_Index[pos+delta+1] = 93;
+		Pcntr.Buf_Index[pos+delta+2] = 93;
+		Pcntr.Buf_Index[pos+delta+3] = 93;
+		Pcntr.Buf_Index[pos+2*delta] = 93;
+		Pcntr.Buf_Index[pos+2*delta+1] = 93;
+		Pcntr.Buf_Index[pos+2*delta+2] = 93;
+		Pcntr.Buf_Index[pos+2*delta+3] = 93;
+		pos = pos + delta;
+		Pcntr.sunduk.transform.position = new Vector3(Pcntr.Xpos_kletka[pos+1] + Pcntr.Sdvig/2f,
+														Pcntr.Ypos_kletka[pos], 184f );
+	}
+	
+	public void sc01_init_level_02()  {
+		Pcntr.num_screens_x = 2; Pcntr.num_screens_y = 3;
+		Pcntr.num_random_colors = 7;
+		Pcntr.start_1=35;
+		Pcntr.start_2=36;
+		Pcntr.nachalo_direction = 2;
+		
+		delta = 34;
+		
+		
+		for (i=0; i<= 34*33-1; i++) {
+			Pcntr.Buf_Index[i]=92;
+		    Pcntr.Buf_Index_plitka[i]=60;
+		};
+		
+		for (y=1;y<=31;y++) {
+			for (x=1;x<=32;x++) {
+				i=y*34+x;
+				Pcntr.Buf_Index[i]=0;
+			};
+		};
+		
+		for (y=1;y<=9;y++) {
+			for (x=1;x<=3;x++) {
+				i=y*34+x;
+				Pcntr.Buf_Index_plitka[i]=0;
+			};
+		};
+		
+		
+		
+		for (i=175;i<=311;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=176;i<=312;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=45;i<=181;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=46;i<=182;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (y=1;y<=4;y++) {
+			for (x=29;x<=32;x++) {
+				i=y*34+x;
+				Pcntr.Buf_Index[i]=92;
+			};
+		};
+		for (i=189;i<=192;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=222;i<=227;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=255;i<=262;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=288;i<=297;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=321;i<=332;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=341;i<=366;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=375;i<=400;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=424;i<=434;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=458;i<=467;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=492;i<=500;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=526;i<=533;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=560;i<=566;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=594;i<=599;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=628;i<=632;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=662;i<=665;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=690;i<=698;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=724;i<=731;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=760;i<=765;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=794;i<=799;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=830;i<=833;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=864;i<=867;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=898;i<=901;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=932;i<=935;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		
+		for (i=681;i<=686;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=715;i<=720;i++) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (y=28;y<=31;y++) {
+			for (x=1;x<=4;x++) {
+				i=y*34+x;
+				Pcntr.Buf_Index[i]=92;
+			};
+		};
+		for (i=749;i<=919;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=750;i<=920;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=769;i<=939;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=773;i<=943;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		for (i=777;i<=947;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		
+		 for (i=372;i<=508;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		 for (i=371;i<=473;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		
+		 for (i=370;i<=438;i+=34) {
+			Pcntr.Buf_Index[i]=92;
+		};
+		
+		
+		
+		
+		for (i=732;i<=746;i++) {
+			Pcntr.Buf_Index[i]=69;
+		};
+		
+		
+		if (Pcntr.f_match3 == 0) {
+			for (y=1;y<=4;y++) {
+				for (x=13;x<=28;x++) {
+					i=y*34+x;
+					Pcntr.Buf_Index_plitka[i]=62;
+				};
+			};
+			for (y=28;y<=31;y++) {
+				for (x=7;x<=32;x++) {
+					i=y*34+x;
+					Pcntr.Buf_Index_plitka[i]=61;
+				};
+			};
+		};
+		if (Pcntr.f_match3 == 1) {
+			Pcntr.Buf_Index[181]=0;
+			Pcntr.Buf_Index[189]=0;
+			Pcntr.Buf_Index[192]=0;
+			Pcntr.Buf_Index[332]=0;
+			Pcntr.Buf_Index[366]=0;
+			Pcntr.Buf_Index[400]=0;
+			Pcntr.Buf_Index[434]=0;
+			Pcntr.Buf_Index[932]=0;
+		};
+		
+		for (y=12;y<=14;y++) {
+			for (x=1;x<=15;x++) {
+				i=y*34+x;
+				Pcntr.Buf_Index_plitka[i]=0;
+			};
+		};
+	
+		Pcntr.mas_atribut[69].transform.position = new Vector3(13.87f, 1.21f, 182f);
+		Pcntr.mas_atribut[20].transform.position = new Vector3(7.37f, -2.14f, 182f);
+		Pcntr.mas_atribut[64].transform.position = new Vector3(9.57f, -4.52f, 182f);
+		Pcntr.mas_atribut[31].transform.position = new Vector3(6.7f, -6.46f, 182f);
+		Pcntr.mas_atribut[38].transform.position = new Vector3(3.23f, -10.58f, 182f);
+		Pcntr.mas_atribut[9].transform.position = new Vector3(-4.04f, -12.45f, 182f);
+		
+		for (i=1;i<=18;i++) {
+			camera_direction[i] = 2;
+		};
+		for (i=19;i<=40;i++) {
+			camera_direction[i] = 3;
+		};
+		for (i=41;i<=57;i++) {
+			camera_direction[i] = 4;
+		};
+		for (i=58;i<=68;i++) {
+			camera_direction[i] = 1;
+		};
+		
+		Pcntr.max_sub_level=68;
+		Pcntr.sunduk.transform.position = new Vector3(13.41f, -14.78f, 170f);
+		
+		Pcntr.index_trava_1 = 175;
+		Pcntr.index_trava_2 = 176;
+		Pcntr.max_index = 1121;
+	}
 }
