@@ -46,7 +46,6 @@ public static class ProfileParts
         // the enter-name dialog that the code opens (uGUI), its events wired as the scene holds them
         var canvas = SceneParts.Object("CanvasEnterName", Vector3.zero, "UI");
         canvas.AddComponent<Canvas>();
-        canvas.AddComponent<GraphicRaycaster>();
         var dlg = canvas.AddComponent<ui_enter_player_name>();
         dlg.PCanGroup = canvas.AddComponent<CanvasGroup>();
         dlg.Ptext_title_enter_name = UiPart<Text>("text_title_enter_name", canvas.transform);

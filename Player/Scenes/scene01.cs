@@ -163,7 +163,6 @@ public static class scene01
         cam.layer = fx.layer;
         var c = cam.AddComponent<Camera>();
         c.cullingMask = 1 << fx.layer;
-        c.clearFlags = CameraClearFlags.Depth;
         c.depth = 1f;
         Obj("effects_unused", 0f, 0f, 0f, fx);
         string[] names = { "bomba", "explos_light", "cross", "element_explos", "lighting", "select_effect", "one_color", "bomba2", "select2",

@@ -33,7 +33,7 @@ namespace UnityEngine
 
         // every asset of the type under the folder at path, subfolders included
         public static Object[] LoadAll(string path, Type systemTypeInstance) =>
-            Index().Keys.Where(k => k.StartsWith(path.TrimEnd('/') + "/", StringComparison.OrdinalIgnoreCase)).Select(k => Load(k, systemTypeInstance)).Where(o => o != null).Distinct().ToArray();
+            Index().Keys.Where(k => k.StartsWith(path.TrimEnd('/') + "/", StringComparison.OrdinalIgnoreCase)).Select(k => Load(k, systemTypeInstance)).Where(o => o != null).ToArray();
 
         static string Pick(string path, Type type)
         {
