@@ -31,7 +31,12 @@ public class DialogTests
     class Caller : IMsgCallBack
     {
         public string pressed;
-        public void OnUserPressedBtnMsgBox(string title_btn, int parameter_cb) => pressed = title_btn + " " + parameter_cb;
+        public string next; // a message the caller opens in answer to the press
+        public void OnUserPressedBtnMsgBox(string title_btn, int parameter_cb)
+        {
+            pressed = title_btn + " " + parameter_cb;
+            if (next != null) ManagerDialog.OpenMessageBox(next, true, false, false, null, En_ImportanceLog.info, 0);
+        }
     }
 
     SceneScript StartInMainMenu()
@@ -183,6 +188,15 @@ public class DialogTests
         Assert.Equal("No 7", caller.pressed);
         Assert.False(ManagerDialog.IsMsgBoxOpened());
         Assert.True(MouseFree());
+
+        // a caller that answers the press with another message: that one opens and locks the mouse
+        caller.next = "Saved.";
+        ManagerDialog.OpenMessageBox(text, false, true, true, caller, En_ImportanceLog.warning, 8);
+        PlayerHost.Run("click MsgBox_btn_yes");
+        Assert.Equal("Yes 8", caller.pressed);
+        Assert.True(ManagerDialog.IsMsgBoxOpened());
+        Assert.NotNull(GameObject.Find("MsgBox_btn_ok"));
+        Assert.False(MouseFree());
     }
 
     // C5: in a search, a press pushes the button and the scene's hint marks an item not found yet; the button recharges for

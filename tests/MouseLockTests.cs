@@ -12,7 +12,8 @@ public class MouseLockTests
         void OnMouseDown() => clicks++;
     }
 
-    // S6: a full lock swallows clicks on objects behind it until it is released.
+    // S6: a full lock swallows clicks on objects behind it until it is released; the options menu's lower lock, taken
+    // meanwhile, leaves it in front.
     [Fact]
     public void FullLockSwallowsClicksUntilReleased()
     {
@@ -38,7 +39,11 @@ public class MouseLockTests
         ControlMouseEvents.LockMouseEvent(ControlMouseEvents.En_typeLockMouse.full);
         PlayerHost.Run("click Button");
         Assert.Equal(0, target.clicks);
+        ControlMouseEvents.LockMouseEvent(ControlMouseEvents.En_typeLockMouse.all_but_opt_menu);
+        PlayerHost.Run("click Button");
+        Assert.Equal(0, target.clicks);
 
+        ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.all_but_opt_menu);
         ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.full);
         PlayerHost.Run("click Button");
         Assert.Equal(1, target.clicks);

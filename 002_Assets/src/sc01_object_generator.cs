@@ -219,7 +219,7 @@ public class sc01_object_generator : MonoBehaviour
 		
 		F_sovpadenie = 1;
 		
-		while (F_sovpadenie == 1)
+		if (F_sovpadenie == 1)
 		{
 			F_sovpadenie = 0;
 			Pcntr.num_mas_equal = 0;

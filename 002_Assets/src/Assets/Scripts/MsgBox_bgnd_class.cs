@@ -196,10 +196,10 @@ public class MsgBox_bgnd_class : MonoBehaviour
         ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.full, null);
         // выводим
         gameObject.SetActive(false);
+        b_MsgBoxOpened = false;
         // отсылаем сообщение
         if (PointCallBack != null)
             PointCallBack.OnUserPressedBtnMsgBox("Ok",msgBoxParameter);
-        b_MsgBoxOpened = false;
     }
 
     public void OnBtnYesPressed()
@@ -208,10 +208,10 @@ public class MsgBox_bgnd_class : MonoBehaviour
         ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.full, null);
         // выводим
         gameObject.SetActive(false);
+        b_MsgBoxOpened = false;
         // отсылаем сообщение
         if (PointCallBack != null)
             PointCallBack.OnUserPressedBtnMsgBox("Yes", msgBoxParameter);
-        b_MsgBoxOpened = false;
     }
     
     public void OnBtnNoPressed()
@@ -220,9 +220,9 @@ public class MsgBox_bgnd_class : MonoBehaviour
         ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.full, null);
         // выводим
         gameObject.SetActive(false);
+        b_MsgBoxOpened = false;
         // отсылаем сообщение
         if (PointCallBack != null)
             PointCallBack.OnUserPressedBtnMsgBox("No", msgBoxParameter);
-        b_MsgBoxOpened = false;
     }
 }

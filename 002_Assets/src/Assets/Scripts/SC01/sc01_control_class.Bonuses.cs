@@ -291,6 +291,7 @@ public partial class sc01_control_class : sceneTemplateClass {
 			}		
 			if(l != num_mas_equal)
 			{
+				mas_tuman[Buf_Equal[l]].SetActive(true);
 				f_pokaz_tuman = 1;
 			}
 			

@@ -263,8 +263,8 @@ public class liquid_control_class: MonoBehaviour
                 if (BufLiqCells[r, c] != null)
                 {
                     Destroy(BufLiqCells[r, c].gameObject);
-                    BufLiqSkippedCells[r, c] = En_status_Cell.empty;
                 }
+                BufLiqSkippedCells[r, c] = En_status_Cell.empty;
             }
         }
         while (ListQueuedCells.Count != 0)

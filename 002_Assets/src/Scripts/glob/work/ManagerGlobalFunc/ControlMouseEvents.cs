@@ -226,10 +226,10 @@ public static class ControlMouseEvents {
                 if (!GetLockUpperOrEqualPriority(En_typeLockMouse.all_but_opt_menu))
                 {
                     FullLockTrigger.layer = LayerMask.NameToLayer("Interface");
+                    lockTriggerPos = FullLockTrigger.transform.position;
+                    lockTriggerPos.z = 30;
+                    FullLockTrigger.transform.position = lockTriggerPos;
                 }
-                lockTriggerPos = FullLockTrigger.transform.position;
-                lockTriggerPos.z = 30;
-                FullLockTrigger.transform.position = lockTriggerPos;
                 FullLockTrigger.SetActive(true);
                 ++CountLockForOptMenu;
                 res = CountLockForOptMenu;
